@@ -1,0 +1,309 @@
+using System;
+using System.Collections.Generic;
+
+//System classes.
+
+//Fire systems framework.
+using IxdaRen.Software.Framework.FireSystems.ObjectModel;
+using IxdaRen.Software.Framework.FireSystems.ObjectModel.Semantics;
+using IxdaRen.Software.Framework.FireSystems.ObjectModel.Panels;
+using IxdaRen.Software.Framework.FireSystems.ObjectModel.Annunciators;
+using IxdaRen.Software.Framework.FireSystems.ObjectModel.Expanders;
+using IxdaRen.Software.Framework.FireSystems.ObjectModel.Gateways;
+using IxdaRen.Software.Framework.FireSystems.ObjectModel.StatusDisplays;
+using IxdaRen.Software.Framework.FireSystems.Common.ZoneTypes;
+
+namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
+{
+    /// <summary>
+    /// Module management for an SK5208 panel. Module ids run from 1 up to a per-type maximum:
+    /// annunciators 6, displays 8, expanders 2, gateway 1.
+    /// </summary>
+    public class SK5208PanelManager : PanelManager
+    {
+        public SK5208PanelManager(AbstractPanel _panel)
+        {
+            // The cast throws InvalidCastException for any panel that is not an SK5208, so a wrong
+            // model fails here rather than later.
+            panel = (SK5208)_panel;
+        }
+
+        /// <summary>
+        /// Returns how many modules were actually added, which can be fewer than requested. Taken
+        /// ids are skipped without retrying, MAXLIMIT_EXCEEDED stops adding, and any exception
+        /// returns the count reached so far. Example: start 2, count 3, with annunciator 3 present
+        /// adds 2 and 4 and returns 2.
+        /// </summary>
+        public override int AddModules(ModuleModels modType, int iStartModID, int iNoOfModules)
+        {
+            int iMod = 0;
+            try
+            {
+                switch (modType)
+                {
+                    case ModuleModels.Annunciator:
+
+                        for (int iCount = 0; iCount < iNoOfModules; iCount++)
+                        {
+                            if (panel.AnnunciatorCount <= 6)
+                            {
+                                int id = GetModuleID(modType, iStartModID + iCount, 6);
+                                // Ids at or below RET_SUCCESS are error codes. OBJECT_EXISTS falls
+                                // through to the next id; only MAXLIMIT_EXCEEDED ends the loop
+                                // early.
+                                if (id > ErrorCodes.RET_SUCCESS)
+                                {
+                                    panel.Modules.Add(new SK5235(id));
+
+                                    // The per-type count is raised together with the list insert,
+                                    // so DeleteModule can lower it on removal.
+                                    panel.AnnunciatorCount++;
+
+                                    iMod++;
+                                }
+                                else if (id == ErrorCodes.MAXLIMIT_EXCEEDED)
+                                {
+                                    return iMod;
+                                }
+                            }
+                        }
+                        break;
+                    case ModuleModels.Display:
+
+                        for (int iCount = 0; iCount < iNoOfModules; iCount++)
+                        {
+                            if (panel.DisplayCount <= 8)
+                            {
+                                int id = GetModuleID(modType, iStartModID + iCount, 8);
+
+                                if (id > ErrorCodes.RET_SUCCESS)
+                                {
+                                    panel.Modules.Add(new SK5280(id));
+
+                                    panel.DisplayCount++;
+
+                                    iMod++;
+                                }
+                                else if (id == ErrorCodes.MAXLIMIT_EXCEEDED)
+                                {
+                                    return iMod;
+                                }
+                            }
+                        }
+                        break;
+                    case ModuleModels.Expander:
+
+                        for (int iCount = 0; iCount < iNoOfModules; iCount++)
+                        {
+                            if (panel.ExpanderCount <= 2)
+                            {
+                                int id = GetModuleID(modType, iStartModID + iCount, 2);
+
+                                if (id > ErrorCodes.RET_SUCCESS)
+                                {
+                                    panel.Modules.Add(new SK5217(id));
+
+                                    panel.ExpanderCount++;
+
+                                    iMod++;
+                                }
+                                else if (id == ErrorCodes.MAXLIMIT_EXCEEDED)
+                                {
+                                    return iMod;
+                                }
+                            }
+                        }
+                        break;
+                    case ModuleModels.Gateway:
+
+                        for (int iCount = 0; iCount < iNoOfModules; iCount++)
+                        {
+                            if (panel.GatewayCount <= 1)
+                            {
+                                int id = GetModuleID(modType, iStartModID + iCount, 1);
+
+                                if (id > ErrorCodes.RET_SUCCESS)
+                                {
+                                    panel.Modules.Add(new SK5824(id));
+
+                                    panel.GatewayCount++;
+
+                                    iMod++;
+                                }
+                                else if (id == ErrorCodes.MAXLIMIT_EXCEEDED)
+                                {
+                                    return iMod;
+                                }
+                            }
+                        }
+                        break;
+
+                    default:
+                        break;
+                }
+
+                return iMod;
+            }
+            catch
+            {
+                return iMod;
+            }
+        }
+
+        public override void DeleteModule(AbstractModule objModule)
+        {
+            // Module Type is stored as an int, hence the enum casts. Lowering the count here keeps
+            // the limits that AddModules checks in step with the list.
+            switch (objModule.Type)
+            {
+                case (int)ModuleModels.Annunciator:
+                    panel.AnnunciatorCount--;
+                    break;
+
+                case (int)ModuleModels.Display:
+                    panel.DisplayCount--;
+                    break;
+
+                case (int)ModuleModels.Expander:
+                    panel.ExpanderCount--;
+                    break;
+
+                case (int)ModuleModels.Gateway:
+                    panel.GatewayCount--;
+                    break;
+
+                default:
+                    break;
+            }
+
+            panel.Modules.Remove(objModule);
+        }
+
+        /// <summary>
+        /// Gets the next valid module id available in the specified module category.
+        /// </summary>
+        /// <param name="modType">Module category.</param>
+        /// <returns>Returns the unique module id.</returns>
+        public override int GetNextValidModuleID(ModuleModels modType)
+        {
+            // If every id in the range is taken, the last GetModuleID result is returned, which is
+            // an error code, not an id. An unknown module type returns -1.
+            int id = ErrorCodes.OBJECT_EXISTS;
+
+            switch (modType)
+            {
+                case ModuleModels.Annunciator:
+                    // Scanning from 1 upward returns the lowest free id. Example: with
+                    // annunciators 1 and 2 present, this returns 3.
+                    for (int iCount = 1; iCount <= 6; iCount++)
+                    {
+                        id = GetModuleID(modType, iCount, 6);
+
+                        if (id > ErrorCodes.RET_SUCCESS)
+                        {
+                            return id;
+                        }
+                    }
+
+                    return id;
+                case ModuleModels.Display:
+                    id = -1;
+
+                    for (int iCount = 1; iCount <= 8; iCount++)
+                    {
+                        id = GetModuleID(modType, iCount, 8);
+
+                        if (id > ErrorCodes.RET_SUCCESS)
+                        {
+                            return id;
+                        }
+                    }
+
+                    return id;
+                case ModuleModels.Expander:
+                    id = -1;
+
+                    for (int iCount = 1; iCount <= 2; iCount++)
+                    {
+                        id = GetModuleID(modType, iCount, 2);
+
+                        if (id > ErrorCodes.RET_SUCCESS)
+                        {
+                            return id;
+                        }
+                    }
+
+                    return id;
+                case ModuleModels.Gateway:
+                    id = -1;
+                    for (int iCount = 1; iCount <= 1; iCount++)
+                    {
+                        id = GetModuleID(modType, iCount, 1);
+
+                        if (id > ErrorCodes.RET_SUCCESS)
+                        {
+                            return id;
+                        }
+                    }
+
+                    return id;
+                default:
+                    return -1;
+            }
+        }
+
+        public override void vSetPanel(AbstractPanel objPanel)
+        {
+            // Same cast as the constructor: a panel of another model throws InvalidCastException.
+            panel = (SK5208)objPanel;
+        }
+
+        public override int iGetPhNumMaxLength()
+        {
+            // This model allows 16 for both the phone number and the zone name length.
+            return 16;
+        }
+
+        public override int iGetZoneNameLength()
+        {
+            return 16;
+        }
+
+        /// <summary>
+        /// Gets the unique id for the module available in the specified module category.
+        /// </summary>
+        /// <param name="objModType">Specified module category.</param>
+        /// <param name="iSTModuleID">Module id.</param>
+        /// <param name="iMaxModuleID">Maximum module id based on module category.</param>
+        /// <returns>Unique module id.</returns>
+        private int GetModuleID(ModuleModels objModType, int iSTModuleID, int iMaxModuleID)
+        {
+            // Only modules of the same type are compared. Returns the id when no such module uses
+            // it, and OBJECT_EXISTS when one does. Returns MAXLIMIT_EXCEEDED when the id is above
+            // iMaxModuleID and a module of this type is present.
+            int iModID = iSTModuleID;
+
+            for (int iCount = 0; iCount < panel.Modules.Count; iCount++)
+            {
+                AbstractModule objModule = panel.Modules[iCount];
+
+                if (objModule.Type == (int)objModType)
+                {
+                    if (iModID <= iMaxModuleID)
+                    {
+                        if (iModID == objModule.ModuleID)
+                        {
+                            return ErrorCodes.OBJECT_EXISTS;
+                        }
+                    }
+                    else
+                    {
+                        return ErrorCodes.MAXLIMIT_EXCEEDED;
+                    }
+                }
+            }
+
+            return iModID;
+        }
+    }
+}
