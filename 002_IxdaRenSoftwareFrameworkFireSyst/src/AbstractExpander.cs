@@ -30,6 +30,9 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel
             }
 		}
 
+        /// <value>The wiring style, a WiringOptions value.</value>
+        public virtual int Wiring { get; set; }
+
         protected AbstractExpander()
         {
         }

@@ -136,6 +136,12 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel
             }
 		} 
 
+        public virtual int AnswerRings { get; set; }
+
+        public virtual string ModemInitString { get; set; }
+
+        public virtual int AnswerBypassMode { get; set; }
+
         protected AbstractGateway()
         {
         }

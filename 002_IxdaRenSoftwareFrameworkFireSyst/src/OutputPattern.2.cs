@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 
 
-using IxdaRen.Software.Framework.FireSystems.ObjectModel.Serializer;
 using IxdaRen.Software.Framework.FireSystems.ObjectModel.Lang;
 #endregion
 

@@ -50,7 +50,8 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel
         IFP50=4,
         IFP100=5,
         IFP1000=6,
-        IFP2000=7,        
+        IFP2000=7,
+        SCSS700=8,
     }
 
     public enum UserTypes:int

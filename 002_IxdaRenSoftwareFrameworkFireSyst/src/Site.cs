@@ -2,10 +2,8 @@ using System.Xml.Serialization;
 using System.Collections.Generic;
 
 
-using IxdaRen.Software.Framework.FireSystems.ObjectModel.Common;
 
 
-using IxdaRen.Software.Framework.FireSystems.ObjectModel.Serializer;
 using IxdaRen.Software.Framework.FireSystems.ObjectModel.Lang;
 
 namespace IxdaRen.Software.Framework.FireSystems.ObjectModel

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Xml.Serialization;
 
-using IxdaRen.Software.Framework.FireSystems.ObjectModel.Serializer;
 using IxdaRen.Software.Framework.FireSystems.ObjectModel.Lang;
 
 namespace IxdaRen.Software.Framework.FireSystems.ObjectModel

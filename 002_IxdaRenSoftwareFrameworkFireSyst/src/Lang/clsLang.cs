@@ -38,10 +38,11 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.Lang
         /// <returns>The localized string, or null if it cannot be read</returns>
         public static string strGetValue(string strKeyValue)
         {
-            // Any failure gives null, including a call made before vInitialize, so callers must
-            // handle a null result.
+            // Any failure gives null, so callers must handle a null result. A call made before
+            // vInitialize starts the language on the current UI culture.
             try
             {
+                if (resManager == null) vInitialize(CultureInfo.CurrentUICulture.Name);
                 // A key that is missing from the resources also returns null, without an
                 // exception.
                 return resManager.GetString(strKeyValue, currCulture);

@@ -5,7 +5,6 @@ using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using IxdaRen.Software.Framework.FireSystems.ObjectModel.Resources;
 
 using IxdaRen.Software.Framework.FireSystems.ObjectModel.Lang;
-using IxdaRen.Software.Framework.FireSystems.ObjectModel.Serializer;
 
 using System.Xml;
 using System.Xml.Serialization;

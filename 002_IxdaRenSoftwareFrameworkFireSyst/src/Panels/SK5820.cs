@@ -205,7 +205,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.Panels
         {
             // The model is fixed per class, so nothing can set it and it is left out of the saved
             // settings.
-            get { return PanelModels.IFP1000; }
+            get { return PanelModels.SK5820; }
         }
 
         /// <summary>
