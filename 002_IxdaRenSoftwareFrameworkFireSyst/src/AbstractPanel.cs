@@ -677,6 +677,13 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel
         }
 
         [XmlIgnore]
+        virtual public bool DeadFrontEnabled
+        {
+            get { throw new NotImplementedException(); }
+            set { throw new NotImplementedException(); }
+        }
+
+        [XmlIgnore]
         virtual public bool DisplayTime
         {
             get { throw new NotImplementedException(); }

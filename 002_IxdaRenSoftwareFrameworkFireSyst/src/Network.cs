@@ -15,7 +15,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel
     public class Network
     {
         public List<Site> Sites = new List<Site>();
-        public MappingCollection MappingCollection;
+        public MappingCollection Mapping;
         public UserCodeCollection UserCodes;
         public UserProfileCollection UserProfiles;
         public ComputerAccount ComputerAccount;

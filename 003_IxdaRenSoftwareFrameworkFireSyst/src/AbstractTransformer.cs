@@ -14,8 +14,8 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
         #region Public Methods
         /// <summary>
         /// Walks the header in the layout TransformHeader reads: a 2-byte signature and three
-        /// 4-byte ints, then four length-prefixed strings are skipped and the fifth is read as the
-        /// model name. Each prefix is a 4-byte Int32 byte count.
+        /// 4-byte ints, then three length-prefixed strings are skipped and the fourth is read as
+        /// the model name. Each prefix is a 4-byte Int32 byte count.
         /// </summary>
         public static PanelModels GetFileType(byte[] data)
         {
@@ -52,11 +52,6 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
 
             offset = BitConverter.ToInt32(data, currentIndex);
             currentIndex += 4;
-
-            currentIndex += offset;
-
-            offset = BitConverter.ToInt32(data, currentIndex);
-            currentIndex += 4;
             modelData += Encoding.ASCII.GetString(data, currentIndex, offset);
             
 
@@ -74,8 +69,15 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
             return (PanelModels)Enum.Parse(typeof(PanelModels), modelData);
         }
 
-        public abstract Network Transform(byte[] data);
-        public abstract byte[] Transform(Network network);
+        public virtual Network Transform(byte[] data)
+        {
+            throw new NotImplementedException();
+        }
+
+        public virtual byte[] Transform(Network network)
+        {
+            throw new NotImplementedException();
+        }
        
 
         #region Parse Nodes

@@ -37,7 +37,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
 
                 for (int i = 0; i < objNetwork.Mapping.ZoneMapping.Count; i++)
                 {
-                    if ((gMID.Equals(objNetwork.Mapping.ZoneMapping[i].MappingID)) && (iPID == objNetwork.Mapping.ZoneMapping[i].GroupPID) && (iGID == objNetwork.Mapping.ZoneMapping[i].GroupID))
+                    if ((gMID.Equals(objNetwork.Mapping.ZoneMapping[i].MappingID)) && (iPID == objNetwork.Mapping.ZoneMapping[i].GroupPID) && (iGID == objNetwork.Mapping.ZoneMapping[i].Template_OR_Group_ID))
                     {
                         return objNetwork.Mapping.ZoneMapping[i];
                     }
@@ -59,13 +59,13 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
             try
             {
 
-                for (int i = 0; i < objNetwork.Mapping.Count; i++)
+                for (int i = 0; i < objNetwork.Mapping.Mapping.Count; i++)
                 {
-                    Mapping objMapping = objNetwork.Mapping[i];
+                    Mapping objMapping = objNetwork.Mapping.Mapping[i];
                     if (objMapping.ZonePID == iPID && objMapping.ZoneID == iZID)
                     {
                         vRemoveZoneMapping(objMapping.MappingID); //remove map hooks.
-                        objNetwork.Mapping.Remove(objMapping);
+                        objNetwork.Mapping.Mapping.Remove(objMapping);
                         return;
                     }
                 }
@@ -79,13 +79,13 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
 
             try
             {
-                for (int i = 0; i < objNetwork.Mapping.Count; i++)
+                for (int i = 0; i < objNetwork.Mapping.Mapping.Count; i++)
                 {
-                    Mapping objMapping = objNetwork.Mapping[i];
+                    Mapping objMapping = objNetwork.Mapping.Mapping[i];
                     if (objMapping.MappingID.Equals(mappingID))
                     {
                         vRemoveZoneMapping(mappingID);
-                        objNetwork.Mapping.Remove(objMapping);
+                        objNetwork.Mapping.Mapping.Remove(objMapping);
                         return;
                     }
                 }
@@ -104,9 +104,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
             try
             {
                 int ii;
-                for (ii = 0; ii < objNetwork.Mapping.Count; ii++)
+                for (ii = 0; ii < objNetwork.Mapping.Mapping.Count; ii++)
                 {
-                    Mapping objMapping = objNetwork.Mapping[ii];
+                    Mapping objMapping = objNetwork.Mapping.Mapping[ii];
                     if ((objMapping.ZonePID == iPID) && (objMapping.ZoneID == iZID))
                         return;
                 }
@@ -119,7 +119,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
                 objNewMapping.ZonePID = iPID;
                 objNewMapping.ZType = 1; //alias TYPE[1]
                 objNewMapping.MappingID = mappingMappingID;
-                this.objNetwork.Mapping.Add(objNewMapping);
+                this.objNetwork.Mapping.Mapping.Add(objNewMapping);
 
 
             }
@@ -157,7 +157,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
             {
                 foreach (AbstractZoneMapping zoneEvent in objNetwork.Mapping.ZoneMapping)
                 {
-                    if ((zoneEvent.MappingID.Equals(mappingID)) && (zoneEvent.GroupID == iGroupID) && (zoneEvent.GroupPID == iPanelID))
+                    if ((zoneEvent.MappingID.Equals(mappingID)) && (zoneEvent.Template_OR_Group_ID == iGroupID) && (zoneEvent.GroupPID == iPanelID))
                     {
                         objNetwork.Mapping.ZoneMapping.Remove(zoneEvent);
                         return;
@@ -181,7 +181,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
                     MappingID = mappingID,
                     GroupPID = iPanelID,
                     ZoneUIName = new StringBuilder("P").Append(iPanelID).Append(":Z").Append(iZoneID).ToString(),
-                    GroupID = iGroupID,
+                    Template_OR_Group_ID = iGroupID,
                     EffectID = Guid.NewGuid()
                 };
                 // New zone events start with all three inputs enabled and cadence pattern 0.

@@ -137,6 +137,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.Panels
         public override string CustomBanner1 { get; set; }
         public override string CustomBanner2 { get; set; }
         public override bool PlexDoorEnabled { get; set; }
+        public override bool DeadFrontEnabled { get; set; }
         public override int SLCProtocol { get; set; }
 
         /// <summary>

@@ -299,6 +299,14 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.Panels
             set;
         }
         /// <summary>
+        /// Dead Front Enabled
+        /// </summary>
+        public override bool DeadFrontEnabled
+        {
+            get;
+            set;
+        }
+        /// <summary>
         /// Auto Test Report Time
         /// </summary>
         public override DateTime AutoTestReportTime

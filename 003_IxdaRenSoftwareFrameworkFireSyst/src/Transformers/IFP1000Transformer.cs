@@ -495,7 +495,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
                                 mapping.ZonePID = panel.PanelID;
                                 mapping.ZType = 1;
                                 mapping.MappingID = mappingId;
-                                networkTransform.Mapping.Add(mapping);
+                                networkTransform.Mapping.Mapping.Add(mapping);
                                 // Rows are event kinds in the order set by the switch below, and
                                 // columns are eight group slots. The cadence for a slot sits
                                 // exactly 64 bytes after its group byte.
@@ -522,7 +522,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
                                                 zoneMapping.GroupPID = panel.PanelID;
                                                 // E.g. panel 1, zone 12 gives "P1:Z12".
                                                 zoneMapping.ZoneUIName = string.Concat("P", zoneMapping.GroupPID, ":Z", zone.ID);
-                                                zoneMapping.GroupID = groupId;
+                                                zoneMapping.Template_OR_Group_ID = groupId;
                                                 zoneMapping.EffectID = Guid.NewGuid();
                                                 networkTransform.Mapping.ZoneMapping.Add(zoneMapping);
                                             }
@@ -719,7 +719,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
                 }
                 // The panel joins the Site only after every block parsed without an exception.
                 newSite.Add(panel);
-                networkTransform.Add(newSite);
+                networkTransform.Sites.Add(newSite);
                 return networkTransform;
             }
             catch

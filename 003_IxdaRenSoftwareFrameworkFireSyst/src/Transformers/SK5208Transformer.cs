@@ -120,13 +120,13 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
             panel.LatchWaterflow = Convert.ToBoolean(data[index] & 0x02);
             panel.AutoDSTEnabled = Convert.ToBoolean(data[index] & 0x20);
 
-            // If both 0x40 and 0x80 are set, Crystal wins. If neither is set, the source is None.
+            // As on the IFP1000: 0x40 gives source 1, else 0x80 gives source 0, and neither gives 2.
             if (Convert.ToBoolean(data[index] & 0x40))
-                panel.ClockSource = Convert.ToInt32(AbstractPanel.ClockSourceOptionsEnum.Crystal);
+                panel.ClockSource = Convert.ToInt32(AbstractPanel.ClockSourceOptionsEnum.SKSS_50HZ);
             else if (Convert.ToBoolean(data[index] & 0x80))
-                panel.ClockSource = Convert.ToInt32(AbstractPanel.ClockSourceOptionsEnum.ACLine);
+                panel.ClockSource = Convert.ToInt32(AbstractPanel.ClockSourceOptionsEnum.SKSS_60HZ);
             else
-                panel.ClockSource = Convert.ToInt32(AbstractPanel.ClockSourceOptionsEnum.None);
+                panel.ClockSource = Convert.ToInt32(AbstractPanel.ClockSourceOptionsEnum.SKSS_INTERNALCLOCK);
 
             // This flags byte is consumed only after the clock source bits have been read from it.
             index++;
@@ -603,6 +603,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
 
             gateway.AnswerRings = Convert.ToInt32(data[index++]);
             gateway.ModemInitString = System.Text.Encoding.ASCII.GetString(data, index, 26).Trim();
+            index += 26;
 
             gateway.AnswerRings = Convert.ToInt32(data[index++]);
 
@@ -619,7 +620,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
             // The result is always one network holding one site with this single panel.
             site.Add(panel);
 
-            network.Add(site);
+            network.Sites.Add(site);
 
             return network;
         }
