@@ -4,10 +4,6 @@ using System.Linq;
 // System Classes
 
 using IxdaRen.Software.Framework.FireSystems.ObjectModel;
-using IxdaRen.Software.Framework.FireSystems.ObjectModel.Semantics;
-using FS = IxdaRen.Software.Framework.FireSystems.ObjectModel.Semantics.FileSemantics;
-using IxdaRen.Software.Framework.FireSystems.ObjectModel.Programs;
-using IxdaRen.Software.Framework.FireSystems.Common.SerialCommands;
 
 namespace IxdaRen.Software.Framework.FireSystems.Common
 {

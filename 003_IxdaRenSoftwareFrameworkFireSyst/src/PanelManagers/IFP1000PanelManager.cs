@@ -56,7 +56,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
             {
                 switch (modType)
                 {
-                    case ModuleModels.SKRA_1000: 
+                    case ModuleModels.SKSS_RA1K: 
                         {
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
@@ -80,7 +80,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                             } 
                         }
                         break;
-                    case ModuleModels.SKRA_100: 
+                    case ModuleModels.SKSS_RA100: 
                         {
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
@@ -99,7 +99,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                             }  
                         }
                         break;
-                    case ModuleModels.SK_5815: 
+                    case ModuleModels.SKSS_5815: 
                         {
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
@@ -137,7 +137,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                             } 
                         }
                         break;                   
-                    case ModuleModels.SKSD_1000: 
+                    case ModuleModels.SKSS_5824: 
                         {
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
@@ -158,7 +158,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                             } 
                         }
                         break;
-                    case ModuleModels.Class_B_Power_Supply: 
+                    case ModuleModels.SKSS_RPS1K: 
                         {
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
@@ -211,7 +211,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                             } 
                         }
                         break;
-                    case ModuleModels.Class_A_Power_Supply: 
+                    case ModuleModels.SKSS_5496: 
                         {
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
@@ -245,7 +245,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                             } 
                         }
                         break;
-                    case ModuleModels.LED_Driver:
+                    case ModuleModels.SKSS_5880:
                         {
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
@@ -309,7 +309,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                             }
                         }
                         break;
-                    case ModuleModels.Class_A_and_B_LED_Driver:
+                    case ModuleModels.SKSS_5865:
                         {
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
@@ -357,7 +357,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                             }
                         }
                         break;
-                    case ModuleModels.aSounderModule:
+                    case ModuleModels.SKSS_VIP50:
                         {
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
@@ -376,7 +376,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                             }
                         }
                         break;
-                    case ModuleModels.aMicrophoneModule:
+                    case ModuleModels.SKSS_VIPRM:
                         {
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
@@ -395,7 +395,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                             }
                         }
                         break;
-                    case ModuleModels.aVoiceControlMonitorModule:
+                    case ModuleModels.SKSS_VIPVCM:
                         {
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
@@ -434,8 +434,8 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
             Int32 iRetValue = ErrorCodes.OBJECT_EXISTS;
             switch (modType)
             {
-                case ModuleModels.SKRA_1000:
-                case ModuleModels.SKRA_100: 
+                case ModuleModels.SKSS_RA1K:
+                case ModuleModels.SKSS_RA100: 
                     {
                         if (base.panel.AnnunciatorCount < 9)
                         {
@@ -449,7 +449,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
 
                         return iRetValue;
                     }
-                case ModuleModels.SK_5815:
+                case ModuleModels.SKSS_5815:
                     {
                         if (base.panel.ExpanderCount < 8)
                         {
@@ -462,8 +462,8 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                         }
                         return iRetValue;
                     }
-                case ModuleModels.LED_Driver:
-                case ModuleModels.Class_A_and_B_LED_Driver:
+                case ModuleModels.SKSS_5880:
+                case ModuleModels.SKSS_5865:
                     {
                         if (base.panel.LEDModulesCount < 8)
                         {
@@ -476,8 +476,8 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                         }
                         return iRetValue;
                     }
-                case ModuleModels.Class_A_Power_Supply:
-                case ModuleModels.Class_B_Power_Supply:
+                case ModuleModels.SKSS_5496:
+                case ModuleModels.SKSS_RPS1K:
                     {
                         if (base.panel.PowerSuppliesCount < 8)
                         {
@@ -490,7 +490,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                         }
                         return iRetValue;
                     }
-                case ModuleModels.SKSD_1000:
+                case ModuleModels.SKSS_5824:
                     {
                         if (base.panel.GatewayCount < 2)
                         {
@@ -503,7 +503,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                         }
                         return iRetValue;
                     }
-                case ModuleModels.aSounderModule:
+                case ModuleModels.SKSS_VIP50:
                     {
                         if (base.panel.VoiceAmplifierCount < 8)
                         {
@@ -516,7 +516,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                         }
                         return iRetValue;
                     }
-                case ModuleModels.aMicrophoneModule:
+                case ModuleModels.SKSS_VIPRM:
                     {
                         if (base.panel.MicrophoneCount < 2)
                         {
@@ -529,7 +529,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                         }
                         return iRetValue;
                     }
-                case ModuleModels.aVoiceControlMonitorModule:
+                case ModuleModels.SKSS_VIPVCM:
                     {
                         if (base.panel.VCMCount < 1)
                         {
@@ -557,31 +557,31 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
             // Type is an Int32, so it is compared with the enum values cast to Int32.
             switch (objModule.Type)
             {
-                case (Int32)ModuleModels.SKRA_1000: 
-                case (Int32)ModuleModels.SKRA_100:
+                case (Int32)ModuleModels.SKSS_RA1K: 
+                case (Int32)ModuleModels.SKSS_RA100:
                     base.panel.AnnunciatorCount -= 1;
                     break;
-                case (Int32)ModuleModels.SK_5815:
+                case (Int32)ModuleModels.SKSS_5815:
                     base.panel.ExpanderCount -= 1;
                     break;
-                case (Int32)ModuleModels.Class_A_Power_Supply:
-                case (Int32)ModuleModels.Class_B_Power_Supply:
+                case (Int32)ModuleModels.SKSS_5496:
+                case (Int32)ModuleModels.SKSS_RPS1K:
                     base.panel.PowerSuppliesCount -= 1;
                     break;
-                case (Int32)ModuleModels.SKSD_1000:
+                case (Int32)ModuleModels.SKSS_5824:
                     base.panel.GatewayCount -= 1;
                     break;
-                case (Int32)ModuleModels.LED_Driver:
-                case (Int32)ModuleModels.Class_A_and_B_LED_Driver:
+                case (Int32)ModuleModels.SKSS_5880:
+                case (Int32)ModuleModels.SKSS_5865:
                     base.panel.LEDModulesCount -= 1;
                     break;
-                case (Int32)ModuleModels.aSounderModule:
+                case (Int32)ModuleModels.SKSS_VIP50:
                     base.panel.VoiceAmplifierCount -= 1;
                     break;
-                case (Int32)ModuleModels.aMicrophoneModule:
+                case (Int32)ModuleModels.SKSS_VIPRM:
                     base.panel.MicrophoneCount -= 1;
                     break;
-                case (Int32)ModuleModels.aVoiceControlMonitorModule:
+                case (Int32)ModuleModels.SKSS_VIPVCM:
                     base.panel.VCMCount -= 1;
                     break;
             }

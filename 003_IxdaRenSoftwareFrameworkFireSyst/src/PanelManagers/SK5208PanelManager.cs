@@ -5,13 +5,11 @@ using System.Collections.Generic;
 
 //Fire systems framework.
 using IxdaRen.Software.Framework.FireSystems.ObjectModel;
-using IxdaRen.Software.Framework.FireSystems.ObjectModel.Semantics;
 using IxdaRen.Software.Framework.FireSystems.ObjectModel.Panels;
 using IxdaRen.Software.Framework.FireSystems.ObjectModel.Annunciators;
 using IxdaRen.Software.Framework.FireSystems.ObjectModel.Expanders;
 using IxdaRen.Software.Framework.FireSystems.ObjectModel.Gateways;
 using IxdaRen.Software.Framework.FireSystems.ObjectModel.StatusDisplays;
-using IxdaRen.Software.Framework.FireSystems.Common.ZoneTypes;
 
 namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
 {
@@ -41,7 +39,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
             {
                 switch (modType)
                 {
-                    case ModuleModels.Annunciator:
+                    case ModuleModels.SKSS_5235:
 
                         for (int iCount = 0; iCount < iNoOfModules; iCount++)
                         {
@@ -68,7 +66,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                             }
                         }
                         break;
-                    case ModuleModels.Display:
+                    case ModuleModels.SKSS_5280:
 
                         for (int iCount = 0; iCount < iNoOfModules; iCount++)
                         {
@@ -91,7 +89,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                             }
                         }
                         break;
-                    case ModuleModels.Expander:
+                    case ModuleModels.SKSS_5217:
 
                         for (int iCount = 0; iCount < iNoOfModules; iCount++)
                         {
@@ -114,7 +112,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                             }
                         }
                         break;
-                    case ModuleModels.Gateway:
+                    case ModuleModels.SKSS_5824:
 
                         for (int iCount = 0; iCount < iNoOfModules; iCount++)
                         {
@@ -156,19 +154,19 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
             // the limits that AddModules checks in step with the list.
             switch (objModule.Type)
             {
-                case (int)ModuleModels.Annunciator:
+                case (int)ModuleModels.SKSS_5235:
                     panel.AnnunciatorCount--;
                     break;
 
-                case (int)ModuleModels.Display:
+                case (int)ModuleModels.SKSS_5280:
                     panel.DisplayCount--;
                     break;
 
-                case (int)ModuleModels.Expander:
+                case (int)ModuleModels.SKSS_5217:
                     panel.ExpanderCount--;
                     break;
 
-                case (int)ModuleModels.Gateway:
+                case (int)ModuleModels.SKSS_5824:
                     panel.GatewayCount--;
                     break;
 
@@ -192,7 +190,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
 
             switch (modType)
             {
-                case ModuleModels.Annunciator:
+                case ModuleModels.SKSS_5235:
                     // Scanning from 1 upward returns the lowest free id. Example: with
                     // annunciators 1 and 2 present, this returns 3.
                     for (int iCount = 1; iCount <= 6; iCount++)
@@ -206,7 +204,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                     }
 
                     return id;
-                case ModuleModels.Display:
+                case ModuleModels.SKSS_5280:
                     id = -1;
 
                     for (int iCount = 1; iCount <= 8; iCount++)
@@ -220,7 +218,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                     }
 
                     return id;
-                case ModuleModels.Expander:
+                case ModuleModels.SKSS_5217:
                     id = -1;
 
                     for (int iCount = 1; iCount <= 2; iCount++)
@@ -234,7 +232,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                     }
 
                     return id;
-                case ModuleModels.Gateway:
+                case ModuleModels.SKSS_5824:
                     id = -1;
                     for (int iCount = 1; iCount <= 1; iCount++)
                     {
