@@ -19,8 +19,8 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
             // A null panel throws NullReferenceException here.
             switch (panel.Model)
             {
-                case PanelModels.SK5208v2:
-                case PanelModels.SK6820:
+                case PanelModels.IFP2000:
+                case PanelModels.SCSS700:
                     // Both models are cast to IFP2000; a panel whose class does not match its
                     // Model throws InvalidCastException.
                     panelManager = new IFP2000PanelManager((IFP2000)panel);

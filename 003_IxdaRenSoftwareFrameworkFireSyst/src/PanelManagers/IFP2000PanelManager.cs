@@ -4,7 +4,6 @@ using System.Net.NetworkInformation;
 using System.IO;
 using System.Text;
 using IxdaRen.Software.Framework.Common;
-using IxdaRen.Software.Framework.Common.Interfaces;
 using IxdaRen.Software.Framework.FireSystems.ObjectModel;
 using IxdaRen.Software.Framework.FireSystems.ObjectModel.Panels;
 using IxdaRen.Software.Framework.FireSystems.Common.Exceptions;
@@ -565,7 +564,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                 }
 
                 po.Message = "Complete";
-                po.Status = PanelOperation.PanelOperationStatus.Completed;
+                po.Status = PanelOperation.PanelOperationStatus.Complete;
                 this.FireOnProgressUpdate(po.Progress, po);
             }
             catch (Exception exception)
@@ -662,7 +661,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                     throw new Exception("Panel is in an invalid state: " + panelStatus);
                 }
                 po.Message = "Complete";
-                po.Status = PanelOperation.PanelOperationStatus.Completed;
+                po.Status = PanelOperation.PanelOperationStatus.Complete;
                 po.Progress = 100;
                 this.FireOnProgressUpdate(po.Progress, po);
             }
