@@ -168,6 +168,18 @@ namespace CyneNor
         void PutDownloadData([In][MarshalAs(UnmanagedType.Interface)] IStream pStreamDownload);
         void GetEmptyIStream([MarshalAs(UnmanagedType.Interface)] out IStream ppStream);
         void PutNetworkDefinitionData([In][MarshalAs(UnmanagedType.Interface)] IStream pStreamNetworkDefinitionData);
+        /// <summary>
+        /// The item's settings follow the methods, so the slots above keep their places.
+        /// </summary>
+        EnumTransactionType TransactionType { get; set; }
+        EnumCallType CallType { get; set; }
+        string AccountNumber { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+        int ComputerCode { get; set; }
+        string PhoneNumber { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+        byte PanelID { get; set; }
+        int SetClockOffset { get; set; }
+        string FileName { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+        EnumStatus Status { get; set; }
     }
 
     /// <summary>
@@ -334,6 +346,15 @@ namespace CyneNor
         public virtual extern void PutDownloadData([In][MarshalAs(UnmanagedType.Interface)] IStream pStreamDownload);
         public virtual extern void GetEmptyIStream([MarshalAs(UnmanagedType.Interface)] out IStream ppStream);
         public virtual extern void PutNetworkDefinitionData([In][MarshalAs(UnmanagedType.Interface)] IStream pStreamNetworkDefinitionData);
+        public virtual extern EnumTransactionType TransactionType { get; set; }
+        public virtual extern EnumCallType CallType { get; set; }
+        public virtual extern string AccountNumber { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern int ComputerCode { get; set; }
+        public virtual extern string PhoneNumber { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern byte PanelID { get; set; }
+        public virtual extern int SetClockOffset { get; set; }
+        public virtual extern string FileName { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern EnumStatus Status { get; set; }
     }
 
     /// <summary>
@@ -357,6 +378,20 @@ namespace CyneNor
         public virtual extern void CancelCurrentTask();
         public virtual extern void DisconnectFromPanel();
         public virtual extern void GetEmptyIStream([MarshalAs(UnmanagedType.Interface)] ref IStream ppStream);
+        public virtual extern event _ISKQueueEvents_RxBlockEventHandler RxBlock;
+        public virtual extern event _ISKQueueEvents_TxBlockEventHandler TxBlock;
+        public virtual extern event _ISKQueueEvents_SessionTimeoutEventHandler SessionTimeout;
+        public virtual extern event _ISKQueueEvents_ModemStatusEventHandler ModemStatus;
+        public virtual extern event _ISKQueueEvents_HangupEventHandler Hangup;
+        public virtual extern event _ISKQueueEvents_EndOfCommunicationEventHandler EndOfCommunication;
+        public virtual extern event _ISKQueueEvents_TAPILineClosedEventHandler TAPILineClosed;
+        public virtual extern event _ISKQueueEvents_SessionClosedEventHandler SessionClosed;
+        public virtual extern event _ISKQueueEvents_QueueItemClosedEventHandler QueueItemClosed;
+        public virtual extern event _ISKQueueEvents_QueueItemChangedEventHandler QueueItemChanged;
+        public virtual extern event _ISKQueueEvents_UndefinedErrorEventHandler UndefinedError;
+        public virtual extern event _ISKQueueEvents_StatusMessageEventHandler StatusMessage;
+        public virtual extern event _ISKQueueEvents_UpdatePercentCompleteEventHandler UpdatePercentComplete;
+        public virtual extern event _ISKQueueEvents_SessionStatusMessageEventHandler SessionStatusMessage;
     }
 
     /// <summary>

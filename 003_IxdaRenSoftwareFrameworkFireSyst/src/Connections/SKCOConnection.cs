@@ -11,6 +11,16 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Connections
     {
         
         #region Constructors
+        /// <summary>
+        /// Hooks the queue's status, progress and item-closed events, then starts the queue.
+        /// </summary>
+        public SKCOConnection(ConnectionSettings cs)
+        {
+            skq.SessionStatusMessage += new _ISKQueueEvents_SessionStatusMessageEventHandler(SKQueue_SessionStatusMessage);
+            skq.UpdatePercentComplete += new _ISKQueueEvents_UpdatePercentCompleteEventHandler(SKQueue_UpdatePercentComplete);
+            skq.QueueItemClosed += new _ISKQueueEvents_QueueItemClosedEventHandler(skq_QueueItemClosed);
+            skq.StartQueue();
+        }
         #endregion
 
         #region Fields

@@ -35,8 +35,8 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transactions
 
             // Add the item to the queue.
             CyneNor.SKQueueItem queueItem = skcoc.AddNew();
-            queueItem.TransactionType = CyneNor.EnumTransactionType.Upload;
-            queueItem.CallType = CyneNor.EnumCallType.Network;
+            queueItem.TransactionType = CyneNor.EnumTransactionType.TT_UPLOAD;
+            queueItem.CallType = CyneNor.EnumCallType.ONCE;
             queueItem.AccountNumber = "505208";
             queueItem.ComputerCode = 10;
             queueItem.PhoneNumber = string.Empty;
@@ -45,7 +45,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transactions
             // DoWork reads the result back from this same path, so the two paths must change
             // together.
             queueItem.FileName = @"C:\Temp\testupload.txt";
-            queueItem.Status = CyneNor.EnumStatus.Pending;
+            queueItem.Status = CyneNor.EnumStatus.WAITING;
 
             this.type = TransactionTypes.Network_Upload;
 
