@@ -32,10 +32,13 @@ namespace FireSystems.Tests
             sk5208.Modules.Add(new SK5235(1));
             var ifp1000 = (IFP1000)PanelFactory.CreatePanel(PanelModels.IFP1000);
             ifp1000.PanelID = 2;
+            var ifp2000 = (IFP2000)PanelFactory.CreatePanel(PanelModels.IFP2000);
+            ifp2000.SerialNumber = "123456";
             var network = new Network { Mapping = new MappingCollection() };
             var site = new Site();
             site.Add(sk5208);
             site.Add(ifp1000);
+            site.Add(ifp2000);
             network.Sites.Add(site);
             var manager = new NetworkManager();
             manager.vSetNetwork(network);
@@ -53,6 +56,7 @@ namespace FireSystems.Tests
             Assert.Equal("Stairs", lobby.Zones.Single().Name);
             Assert.IsType<SK5235>(lobby.Modules.Single());
             Assert.Equal(2, Assert.IsType<IFP1000>(panels[1]).PanelID);
+            Assert.Equal("123456", Assert.IsType<IFP2000>(panels[2]).SerialNumber);
             Assert.Equal(1, loaded.Mapping.Mapping.Single().ZoneID);
             var zoneMapping = loaded.Mapping.ZoneMapping.Single();
             Assert.Equal(7, zoneMapping.Template_OR_Group_ID);

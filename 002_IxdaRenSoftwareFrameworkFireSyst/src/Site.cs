@@ -19,6 +19,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel
     [XmlInclude(typeof(IxdaRen.Software.Framework.FireSystems.ObjectModel.Panels.SK5808))]
     [XmlInclude(typeof(IxdaRen.Software.Framework.FireSystems.ObjectModel.Panels.IFP50))]
     [XmlInclude(typeof(IxdaRen.Software.Framework.FireSystems.ObjectModel.Panels.SK5700))]
+    [XmlInclude(typeof(IxdaRen.Software.Framework.FireSystems.ObjectModel.Panels.IFP2000))]
     public class Site : List<AbstractPanel>
     {
     }

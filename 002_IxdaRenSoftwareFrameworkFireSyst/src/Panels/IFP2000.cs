@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Net.NetworkInformation;
+using System.Xml.Serialization;
 
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
@@ -57,21 +58,25 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.Panels
         /// <summary>
         /// Physical Address
         /// </summary>
+        [XmlIgnore]
         public PhysicalAddress PhysicalAddress { get; set; }
 
         /// <summary>
         /// IP Address
         /// </summary>
+        [XmlIgnore]
         public override IPAddress IpAddress { get; set; }
 
         /// <summary>
         /// IP Gateway
         /// </summary>
+        [XmlIgnore]
         public IPAddress Gateway { get; set; }
 
         /// <summary>
         /// Subnetmask
         /// </summary>
+        [XmlIgnore]
         public IPAddress SubnetMask { get; set; }
 
         /// <summary>
