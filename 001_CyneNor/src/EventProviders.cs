@@ -1,28 +1,31 @@
 using System;
+using System.Collections;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 
 namespace CyneNor
 {
-    internal sealed partial class _ISKQueueEvents_EventProvider
+    internal static class EventProviders
     {
         /// <summary>
-        /// Unadvises every sink and releases the connection point; Dispose calls it.
+        /// Under the provider's lock: unadvises every sink by its cookie, forgets the sinks and
+        /// releases the connection point, so the next subscription starts again. Failures are
+        /// ignored, as a finalizer must not throw.
         /// </summary>
-        public void Finalize()
+        internal static void Release(object provider, ref IConnectionPoint connectionPoint, ref ArrayList sinks, Func<object, int> cookie)
         {
-            System.Threading.Monitor.Enter(this);
+            System.Threading.Monitor.Enter(provider);
             try
             {
-                if (this.m_ConnectionPoint != null)
+                if (connectionPoint != null)
                 {
-                    foreach (_ISKQueueEvents_SinkHelper sink in this.m_aEventSinkHelpers)
+                    foreach (object sink in sinks)
                     {
-                        this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                        connectionPoint.Unadvise(cookie(sink));
                     }
-                    this.m_aEventSinkHelpers = null;
-                    IConnectionPoint point = this.m_ConnectionPoint;
-                    this.m_ConnectionPoint = null;
+                    sinks = null;
+                    IConnectionPoint point = connectionPoint;
+                    connectionPoint = null;
                     Marshal.ReleaseComObject(point);
                 }
             }
@@ -31,8 +34,19 @@ namespace CyneNor
             }
             finally
             {
-                System.Threading.Monitor.Exit(this);
+                System.Threading.Monitor.Exit(provider);
             }
+        }
+    }
+
+    internal sealed partial class _ISKQueueEvents_EventProvider
+    {
+        /// <summary>
+        /// Unadvises every sink and releases the connection point; Dispose calls it.
+        /// </summary>
+        public void Finalize()
+        {
+            EventProviders.Release(this, ref this.m_ConnectionPoint, ref this.m_aEventSinkHelpers, sink => ((_ISKQueueEvents_SinkHelper)sink).m_dwCookie);
         }
 
         event _ISKQueueEvents_RxBlockEventHandler _ISKQueueEvents_Event.RxBlock
@@ -127,28 +141,7 @@ namespace CyneNor
         /// </summary>
         public void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
-            {
-                if (this.m_ConnectionPoint != null)
-                {
-                    foreach (_ISKQueueItemEvents_SinkHelper sink in this.m_aEventSinkHelpers)
-                    {
-                        this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
-                    }
-                    this.m_aEventSinkHelpers = null;
-                    IConnectionPoint point = this.m_ConnectionPoint;
-                    this.m_ConnectionPoint = null;
-                    Marshal.ReleaseComObject(point);
-                }
-            }
-            catch (Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
-            }
+            EventProviders.Release(this, ref this.m_ConnectionPoint, ref this.m_aEventSinkHelpers, sink => ((_ISKQueueItemEvents_SinkHelper)sink).m_dwCookie);
         }
     }
 
@@ -159,28 +152,7 @@ namespace CyneNor
         /// </summary>
         public void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
-            {
-                if (this.m_ConnectionPoint != null)
-                {
-                    foreach (_ISKCommunicationsEvents_SinkHelper sink in this.m_aEventSinkHelpers)
-                    {
-                        this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
-                    }
-                    this.m_aEventSinkHelpers = null;
-                    IConnectionPoint point = this.m_ConnectionPoint;
-                    this.m_ConnectionPoint = null;
-                    Marshal.ReleaseComObject(point);
-                }
-            }
-            catch (Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
-            }
+            EventProviders.Release(this, ref this.m_ConnectionPoint, ref this.m_aEventSinkHelpers, sink => ((_ISKCommunicationsEvents_SinkHelper)sink).m_dwCookie);
         }
     }
 }
