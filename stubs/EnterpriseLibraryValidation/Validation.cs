@@ -20,38 +20,22 @@ namespace Microsoft.Practices.EnterpriseLibrary.Validation.Validators
 {
     public enum RangeBoundaryType
     {
-        Ignore,
-        Inclusive,
-        Exclusive
+        Inclusive
     }
 
-    /// <summary>Value lies between lower and upper.</summary>
+    /// <summary>Marks a value that must lie between lower and upper.</summary>
     public class RangeValidatorAttribute : ValidatorAttribute
     {
         public RangeValidatorAttribute(int lowerBound, RangeBoundaryType lowerBoundType, int upperBound, RangeBoundaryType upperBoundType)
         {
-            LowerBound = lowerBound;
-            LowerBoundType = lowerBoundType;
-            UpperBound = upperBound;
-            UpperBoundType = upperBoundType;
         }
-
-        public int LowerBound { get; }
-        public RangeBoundaryType LowerBoundType { get; }
-        public int UpperBound { get; }
-        public RangeBoundaryType UpperBoundType { get; }
     }
 
-    /// <summary>String length lies between lower and upper, both inclusive.</summary>
+    /// <summary>Marks a string whose length must lie between lower and upper.</summary>
     public class StringLengthValidatorAttribute : ValidatorAttribute
     {
         public StringLengthValidatorAttribute(int lowerBound, int upperBound)
         {
-            LowerBound = lowerBound;
-            UpperBound = upperBound;
         }
-
-        public int LowerBound { get; }
-        public int UpperBound { get; }
     }
 }

@@ -16,9 +16,6 @@ namespace System.Runtime.InteropServices
     {
         public TypeLibTypeAttribute(TypeLibTypeFlags flags)
         {
-            Value = flags;
         }
-
-        public TypeLibTypeFlags Value { get; }
     }
 }

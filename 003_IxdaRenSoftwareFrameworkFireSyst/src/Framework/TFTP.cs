@@ -13,10 +13,10 @@ namespace IxdaRen.Software.Framework.Common.TFTPClient
     /// </summary>
     public class TFTP
     {
-        public const int Port = 69;
-        public const int BlockSize = 512;
-        public const int TimeoutMilliseconds = 1000;
-        public const int Retries = 5;
+        private const int Port = 69;
+        private const int BlockSize = 512;
+        private const int TimeoutMilliseconds = 1000;
+        private const int Retries = 5;
 
         private const ushort RRQ = 1, WRQ = 2, DATA = 3, ACK = 4, ERROR = 5;
 
