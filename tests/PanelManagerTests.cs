@@ -43,7 +43,8 @@ namespace FireSystems.Tests
             var network = new Network { Mapping = new MappingCollection() };
             var networkManager = new NetworkManager();
             networkManager.vSetNetwork(network);
-            PanelManager manager = new IFP1000PanelManager(panel);
+            PanelManager manager = PanelManagerFactory.CreatePanelManager(panel);
+            Assert.IsType<IFP1000PanelManager>(manager);
             manager.vSetNetworkManager(networkManager);
 
             Assert.Equal(1, manager.AddModules(ModuleModels.SKSS_5815, 1, 1));

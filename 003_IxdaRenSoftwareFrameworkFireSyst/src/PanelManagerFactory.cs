@@ -28,6 +28,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
                 case PanelModels.SK5208:
                     panelManager = new SK5208PanelManager((SK5208)panel);
                     break;
+                case PanelModels.IFP1000:
+                    panelManager = new IFP1000PanelManager((IFP1000)panel);
+                    break;
                 default: 
                     throw new Exception("Invalid panel model");
             }
