@@ -30,6 +30,7 @@ namespace FireSystems.Tests
             sk5208.PrealarmSeconds = 30;
             sk5208.Zones.Add(new ConventionalZone(1) { Name = "Stairs", ZoneType = 2 });
             sk5208.Modules.Add(new SK5235(1));
+            sk5208.OutputPatterns.Add(new OutputPattern { Name = "Temporal" });
             var ifp1000 = (IFP1000)PanelFactory.CreatePanel(PanelModels.IFP1000);
             ifp1000.PanelID = 2;
             var ifp2000 = (IFP2000)PanelFactory.CreatePanel(PanelModels.IFP2000);
@@ -55,6 +56,7 @@ namespace FireSystems.Tests
             Assert.Equal(30, lobby.PrealarmSeconds);
             Assert.Equal("Stairs", lobby.Zones.Single().Name);
             Assert.IsType<SK5235>(lobby.Modules.Single());
+            Assert.Equal(new[] { "0.5", "0.1" }, lobby.OutputPatterns.Single().IncrementValues.Select(v => v.Key));
             Assert.Equal(2, Assert.IsType<IFP1000>(panels[1]).PanelID);
             Assert.Equal("123456", Assert.IsType<IFP2000>(panels[2]).SerialNumber);
             Assert.Equal(1, loaded.Mapping.Mapping.Single().ZoneID);
@@ -130,14 +132,14 @@ namespace FireSystems.Tests
             var gateway = panel.Modules.OfType<SK5824>().Single();
             Assert.Equal((1, 11, 3, 1, 0), (gateway.ModuleID, gateway.BaudRate, gateway.DataBits, gateway.StopBits, gateway.Parity));
             Assert.True(gateway.IsParallelPortSupervised);
-            Assert.Equal(("ATZ", 1), (gateway.ModemInitString.TrimEnd('\0'), gateway.PortType));
+            Assert.Equal(("ATZ", 1, 5, 6), (gateway.ModemInitString.TrimEnd('\0'), gateway.PortType, gateway.AnswerRings, gateway.AnswerBypassMode));
         }
 
         [Fact]
         public void LoadNetworkFromFile_LegacyIFP1000_DecodesOptionsAndZoneMappings()
         {
             var f = new LegacyFile("IFP1K");
-            f.Block(10).Bytes(0xA1, 0x18).Zeros(104).Bytes(12).Zeros(5).Bytes(45).Zeros(2).Bytes(60).Zeros(14)
+            f.Block(10).Bytes(0xA1, 0x1A).Zeros(104).Bytes(12).Zeros(5).Bytes(45).Zeros(2).Bytes(60).Zeros(14)
                 .Bytes(1, 2, 3).Bytes(4, 5, 6, 7, 8, 1).Zeros(42);
             var groups = new byte[64];
             var cadences = new byte[64];
@@ -153,7 +155,7 @@ namespace FireSystems.Tests
 
             var panel = Assert.IsType<IFP1000>(network.Sites.Single().Single());
             Assert.True(panel.DayNightSensitivityEnabled && panel.DeadFrontEnabled);
-            Assert.Equal((1, 0, 0), (panel.DisplayClockFormat, panel.ClockSource, panel.SLCProtocol));
+            Assert.Equal((1, 0, 0, 1), (panel.DisplayClockFormat, panel.ClockSource, panel.SLCProtocol, panel.ReportEventsBy));
             Assert.Equal((12, 45, 60), (panel.LowACDelayHours, panel.WaterFlowDelaySeconds, panel.PrealarmSeconds));
             Assert.Equal((1, 2, 3), (panel.FireDrill, panel.SysAux1, panel.SysAux2));
             Assert.Equal((4, 5, 6, 7, 8, true), (panel.Voice[0].Tone, panel.Voice[0].MsgRepeats, panel.Voice[0].InitMsgDelay,

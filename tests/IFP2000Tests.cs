@@ -104,11 +104,13 @@ namespace FireSystems.Tests
         }
 
         [Fact]
-        public void WithoutPanel_StatusIsUnknownAndBootModeThrows()
+        public void WithoutPanel_StatusIsUnknownAndWritesThrow()
         {
             Assert.Equal(PanelManager.PanelStatus.Unknown, manager.GetStatus(null));
             var e = Assert.Throws<Exception>(() => manager.SetBootMode(null));
             Assert.Equal("Set Boot Mode: Transfer failed!", e.Message);
+            e = Assert.Throws<Exception>(() => manager.SetEthernet(null, Options.Option));
+            Assert.Equal("Set Ethernet: Transfer failed!", e.Message);
         }
     }
 }

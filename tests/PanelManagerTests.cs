@@ -17,6 +17,7 @@ namespace FireSystems.Tests
             var panel = (SK5208)PanelFactory.CreatePanel(PanelModels.SK5208);
             PanelManager manager = new SK5208PanelManager(panel);
 
+            Assert.Equal(0, manager.AddModules(ModuleModels.SKSS_5235, 7, 1));
             Assert.Equal(3, manager.AddModules(ModuleModels.SKSS_5235, 1, 3));
             Assert.Equal(1, manager.AddModules(ModuleModels.SKSS_5235, 3, 2));
             Assert.Equal(2, manager.AddModules(ModuleModels.SKSS_5235, 5, 4));

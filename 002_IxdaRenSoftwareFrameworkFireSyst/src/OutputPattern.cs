@@ -32,6 +32,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel
        /// The field initializer runs before the constructor body, so the list already exists when
        /// the constructor adds to it.
        /// </summary>
+       [XmlIgnore]
        public List<KeyValuePair<string, float>> IncrementValues = new List<KeyValuePair<string, float>>();
     }
 }

@@ -88,11 +88,11 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel
         public override int Format
         { get; set;}
 
-        [StringLengthValidator(2, 2,
+        [RangeValidator(1, RangeBoundaryType.Inclusive, 15, RangeBoundaryType.Inclusive,
           Ruleset = "ReportingAccountRuleSet",
-          MessageTemplateResourceName = "BadLengthWithTag",
+          MessageTemplateResourceName = "OutOfRangeWithTag",
           MessageTemplateResourceType = typeof(GeneralValidation),
-          Tag = "6")]
+          Tag = "1 and 15")]
 
         public override int Retries
         { get; set;}

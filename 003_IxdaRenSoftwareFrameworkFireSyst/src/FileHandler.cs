@@ -137,7 +137,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
                 oXmlDocument.Load(filename);
 
                 //check to see whether or not this is a network file structure v4 or less (legacy XML Table)
-                if (oXmlDocument.ChildNodes[1].InnerText != "NewDataSet")
+                if (oXmlDocument.ChildNodes[1].Name != "NewDataSet")
                 {
                     //file is v3+, we can serialize via XML
                     XmlSerializer oSerializer = new XmlSerializer(typeof(Network));

@@ -22,10 +22,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
         #region Fields
         private IConnection activeConnection;
         /// <summary>
-        /// Static, so it is shared by every instance, and each new TransactionManager replaces the
-        /// collection the others see.
+        /// Each TransactionManager keeps its own collection.
         /// </summary>
-        private static TransactionCollection transactions;
+        private TransactionCollection transactions;
         #endregion
 
         #region Properties

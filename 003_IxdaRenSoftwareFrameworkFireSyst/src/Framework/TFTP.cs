@@ -24,7 +24,7 @@ namespace IxdaRen.Software.Framework.Common.TFTPClient
         public delegate void OnTransferDelegate(object UserObject, long BytesTransferred, long BytesTotal);
 
         /// <summary>Raised as each block moves, with the caller's operation as UserObject.</summary>
-        public static event OnTransferDelegate OnTransfer;
+        public event OnTransferDelegate OnTransfer;
 
         /// <summary>
         /// Reads a file from the host. A failed transfer throws.
@@ -156,7 +156,7 @@ namespace IxdaRen.Software.Framework.Common.TFTPClient
             return (ushort)((packet[offset] << 8) | packet[offset + 1]);
         }
 
-        private static void Raise(object po, long transferred, long total)
+        private void Raise(object po, long transferred, long total)
         {
             OnTransferDelegate handler = OnTransfer;
             if (handler != null)

@@ -439,7 +439,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                     {
                         if (base.panel.AnnunciatorCount < 9)
                         {
-                            for (Int32 iModLoop = 1; iModLoop < 31; iModLoop++)
+                            for (Int32 iModLoop = 1; iModLoop <= 31; iModLoop++)
                             {
                                 iRetValue = GetModuleID(modType,iModLoop, 31);
                                 if (iRetValue > ErrorCodes.RET_SUCCESS)
@@ -737,11 +737,13 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
 
         /// <summary>
         /// Returns iSTZoneID when no zone has that number, otherwise OBJECT_EXISTS.
-        /// MAXLIMIT_EXCEEDED comes from the bound check made while walking the zones.
+        /// MAXLIMIT_EXCEEDED is returned when iSTZoneID is above iMaxZones.
         /// </summary>
         private Int32 GetZoneID(Int32 iSTZoneID, Int32 iMaxZones)
         {
             Int32 iID = iSTZoneID;
+            if (iID > iMaxZones)
+                return ErrorCodes.MAXLIMIT_EXCEEDED;
             for (Int32 i = 0; i < base.panel.Zones.Count; i++)
             {
                 AbstractZone objZone = base.panel.Zones[i];
@@ -781,8 +783,10 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
         private Int32 GetModuleID(ModuleModels objModType,Int32 iSTModuleID, Int32 iMaxModuleID)
         {
             // Returns the requested number if no module holds it, otherwise OBJECT_EXISTS.
-            // MAXLIMIT_EXCEEDED comes from the bound check made while walking the list.
+            // MAXLIMIT_EXCEEDED is returned when the number is above iMaxModuleID.
             Int32 iID = iSTModuleID;
+            if (iID > iMaxModuleID)
+                return ErrorCodes.MAXLIMIT_EXCEEDED;
             // Module numbers form one space shared by every module type, because this walks all
             // modules without looking at their type. An SK5815 on number 4 blocks an annunciator
             // from taking number 4.

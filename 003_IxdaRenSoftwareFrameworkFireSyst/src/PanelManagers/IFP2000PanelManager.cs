@@ -26,9 +26,8 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
         {
             this.panel = panel;
             this.tftp = new IxdaRen.Software.Framework.Common.TFTPClient.TFTP();
-            // OnTransfer is a static event, so the handler is attached to the TFTP type rather
-            // than to this.tftp. Each new manager adds one more subscription.
-            IxdaRen.Software.Framework.Common.TFTPClient.TFTP.OnTransfer += new IxdaRen.Software.Framework.Common.TFTPClient.TFTP.OnTransferDelegate(TFTP_OnTransfer);
+            // Each manager listens to its own TFTP client, so it hears only its own transfers.
+            this.tftp.OnTransfer += new IxdaRen.Software.Framework.Common.TFTPClient.TFTP.OnTransferDelegate(TFTP_OnTransfer);
         }
 
         /// <summary>
@@ -204,7 +203,10 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                 }
                 if ((options & EthernetOptions.None) == EthernetOptions.None)
                 {
-                    this.tftp.Put(po, ASCIIEncoding.ASCII.GetBytes(IFP2000Resources.default_network), IFP2000Resources.DefaultNetworkFileName, panel.IpAddress);
+                    if (!this.tftp.Put(po, ASCIIEncoding.ASCII.GetBytes(IFP2000Resources.default_network), IFP2000Resources.DefaultNetworkFileName, panel.IpAddress))
+                    {
+                        throw new Exception("Set Ethernet: Transfer failed!");
+                    }
                 }
                 else
                 {
@@ -265,14 +267,17 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
 
                     byte[] b = ASCIIEncoding.ASCII.GetBytes(sb.ToString());
                     Logger.Write("Updating panel ethernet:\r\n" + sb.ToString());
-                    this.tftp.Put(po, b, IFP2000Resources.DefaultNetworkFileName, panel.IpAddress);
+                    if (!this.tftp.Put(po, b, IFP2000Resources.DefaultNetworkFileName, panel.IpAddress))
+                    {
+                        throw new Exception("Set Ethernet: Transfer failed!");
+                    }
                 }
             }
             catch (Exception exception)
             {
-                // Failures here are logged and not rethrown, so no exception from this method
-                // reaches the caller.
+                // Same pattern as SetBootMode: a failed write is logged and reaches the caller.
                 Logger.Write(exception.Message);
+                throw exception;
             }
         }
 

@@ -278,8 +278,13 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
         {
             // Only modules of the same type are compared. Returns the id when no such module uses
             // it, and OBJECT_EXISTS when one does. Returns MAXLIMIT_EXCEEDED when the id is above
-            // iMaxModuleID and a module of this type is present.
+            // iMaxModuleID.
             int iModID = iSTModuleID;
+
+            if (iModID > iMaxModuleID)
+            {
+                return ErrorCodes.MAXLIMIT_EXCEEDED;
+            }
 
             for (int iCount = 0; iCount < panel.Modules.Count; iCount++)
             {

@@ -62,6 +62,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transactions
             if (Status == TransactionStatuses.In_Progress)
             {
                 SetProgress(e.PercentComplete);
+                // Once complete, no more progress is taken, so the connection lets go of this handler.
+                if (Status == TransactionStatuses.Complete && sender is SKCOConnection)
+                    ((SKCOConnection)sender).UpdateProgress -= skcoc_UpdateProgress;
             }
         }
 

@@ -87,9 +87,8 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
                                     panel.ClockSource = 2;
                                 }
                                 panel.SyncStrobesWhenSilenced = Convert.ToBoolean(panelOptions & 0x0100);
-                                // This keeps the masked bit unshifted, so the value is 0 or 512,
-                                // not 0 or 1.
-                                panel.ReportEventsBy = Convert.ToInt16(panelOptions & 0x0200);
+                                // The masked bit is shifted down, so the value is 0 or 1.
+                                panel.ReportEventsBy = Convert.ToInt16((panelOptions & 0x0200) >> 9);
                                 panel.AutoDisplayOldestEvent = Convert.ToBoolean(panelOptions & 0x0400);
                                 panel.DeadFrontEnabled = Convert.ToBoolean(panelOptions & 0x0800);
                                 // The mapping is inverted: a set bit gives protocol 0 and a clear

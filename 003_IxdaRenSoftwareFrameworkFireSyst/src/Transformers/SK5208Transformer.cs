@@ -605,7 +605,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
             gateway.ModemInitString = System.Text.Encoding.ASCII.GetString(data, index, 26).Trim();
             index += 26;
 
-            gateway.AnswerRings = Convert.ToInt32(data[index++]);
+            gateway.AnswerBypassMode = Convert.ToInt32(data[index++]);
 
             // Bit 0x02 selects port type 1. Otherwise the type is 0.
             if (Convert.ToBoolean(data[index++] & 0x02))
