@@ -37,7 +37,7 @@ namespace CyneNor
             // A failing HRESULT comes back as an exception, so the add that called Init fails
             // before anything is advised.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out point);
-            this.m_ConnectionPoint = (IConnectionPoint)point;
+            this.m_ConnectionPoint = point;
             // The list is created after the lookup, so a failed lookup leaves both fields null and
             // the next add tries again.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -89,7 +89,7 @@ namespace CyneNor
             try
             {
                 // Null when nothing is subscribed, so there is nothing to remove.
-                if (!(this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers != null)
                 {
                     // Count is read before RemoveAt and not adjusted. The loop leaves by break
                     // right after the removal, so the stale value never indexes the list.
@@ -98,7 +98,7 @@ namespace CyneNor
                     {
                         _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
                         // Sinks added for other events leave this field null and are skipped.
-                        if (!(aEventSinkHelper.m_RxBlockDelegate == null) && (Delegate)aEventSinkHelper.m_RxBlockDelegate == (Delegate)handler)
+                        if (aEventSinkHelper.m_RxBlockDelegate != null && aEventSinkHelper.m_RxBlockDelegate == handler)
                         {
                             this.m_aEventSinkHelpers.RemoveAt(num);
                             // Detaches the sink from the component using the cookie saved when it
@@ -164,13 +164,13 @@ namespace CyneNor
             System.Threading.Monitor.Enter(this);
             try
             {
-                if (!(this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers != null)
                 {
                     int Count = this.m_aEventSinkHelpers.Count;
                     for (int num = 0; num < Count; num++)
                     {
                         _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
-                        if (!(aEventSinkHelper.m_TxBlockDelegate == null) && (Delegate)aEventSinkHelper.m_TxBlockDelegate == (Delegate)handler)
+                        if (aEventSinkHelper.m_TxBlockDelegate != null && aEventSinkHelper.m_TxBlockDelegate == handler)
                         {
                             this.m_aEventSinkHelpers.RemoveAt(num);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -225,14 +225,14 @@ namespace CyneNor
             System.Threading.Monitor.Enter(this);
             try
             {
-                if (!(this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers != null)
                 {
                     // Size before removal; a value of 1 triggers the release below.
                     int Count = this.m_aEventSinkHelpers.Count;
                     for (int num = 0; num < Count; num++)
                     {
                         _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
-                        if (!(aEventSinkHelper.m_SessionTimeoutDelegate == null) && (Delegate)aEventSinkHelper.m_SessionTimeoutDelegate == (Delegate)handler)
+                        if (aEventSinkHelper.m_SessionTimeoutDelegate != null && aEventSinkHelper.m_SessionTimeoutDelegate == handler)
                         {
                             this.m_aEventSinkHelpers.RemoveAt(num);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -287,13 +287,13 @@ namespace CyneNor
             System.Threading.Monitor.Enter(this);
             try
             {
-                if (!(this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers != null)
                 {
                     int Count = this.m_aEventSinkHelpers.Count;
                     for (int num = 0; num < Count; num++)
                     {
                         _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
-                        if (!(aEventSinkHelper.m_ModemStatusDelegate == null) && (Delegate)aEventSinkHelper.m_ModemStatusDelegate == (Delegate)handler)
+                        if (aEventSinkHelper.m_ModemStatusDelegate != null && aEventSinkHelper.m_ModemStatusDelegate == handler)
                         {
                             this.m_aEventSinkHelpers.RemoveAt(num);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -348,13 +348,13 @@ namespace CyneNor
             System.Threading.Monitor.Enter(this);
             try
             {
-                if (!(this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers != null)
                 {
                     int Count = this.m_aEventSinkHelpers.Count;
                     for (int num = 0; num < Count; num++)
                     {
                         _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
-                        if (!(aEventSinkHelper.m_HangupDelegate == null) && (Delegate)aEventSinkHelper.m_HangupDelegate == (Delegate)handler)
+                        if (aEventSinkHelper.m_HangupDelegate != null && aEventSinkHelper.m_HangupDelegate == handler)
                         {
                             this.m_aEventSinkHelpers.RemoveAt(num);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -409,13 +409,13 @@ namespace CyneNor
             System.Threading.Monitor.Enter(this);
             try
             {
-                if (!(this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers != null)
                 {
                     int Count = this.m_aEventSinkHelpers.Count;
                     for (int num = 0; num < Count; num++)
                     {
                         _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
-                        if (!(aEventSinkHelper.m_EndOfCommunicationDelegate == null) && (Delegate)aEventSinkHelper.m_EndOfCommunicationDelegate == (Delegate)handler)
+                        if (aEventSinkHelper.m_EndOfCommunicationDelegate != null && aEventSinkHelper.m_EndOfCommunicationDelegate == handler)
                         {
                             this.m_aEventSinkHelpers.RemoveAt(num);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -470,13 +470,13 @@ namespace CyneNor
             System.Threading.Monitor.Enter(this);
             try
             {
-                if (!(this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers != null)
                 {
                     int Count = this.m_aEventSinkHelpers.Count;
                     for (int num = 0; num < Count; num++)
                     {
                         _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
-                        if (!(aEventSinkHelper.m_TAPILineClosedDelegate == null) && (Delegate)aEventSinkHelper.m_TAPILineClosedDelegate == (Delegate)handler)
+                        if (aEventSinkHelper.m_TAPILineClosedDelegate != null && aEventSinkHelper.m_TAPILineClosedDelegate == handler)
                         {
                             this.m_aEventSinkHelpers.RemoveAt(num);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -530,13 +530,13 @@ namespace CyneNor
             System.Threading.Monitor.Enter(this);
             try
             {
-                if (!(this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers != null)
                 {
                     int Count = this.m_aEventSinkHelpers.Count;
                     for (int num = 0; num < Count; num++)
                     {
                         _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
-                        if (!(aEventSinkHelper.m_SessionClosedDelegate == null) && (Delegate)aEventSinkHelper.m_SessionClosedDelegate == (Delegate)handler)
+                        if (aEventSinkHelper.m_SessionClosedDelegate != null && aEventSinkHelper.m_SessionClosedDelegate == handler)
                         {
                             this.m_aEventSinkHelpers.RemoveAt(num);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -591,13 +591,13 @@ namespace CyneNor
             System.Threading.Monitor.Enter(this);
             try
             {
-                if (!(this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers != null)
                 {
                     int Count = this.m_aEventSinkHelpers.Count;
                     for (int num = 0; num < Count; num++)
                     {
                         _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
-                        if (!(aEventSinkHelper.m_QueueItemClosedDelegate == null) && (Delegate)aEventSinkHelper.m_QueueItemClosedDelegate == (Delegate)handler)
+                        if (aEventSinkHelper.m_QueueItemClosedDelegate != null && aEventSinkHelper.m_QueueItemClosedDelegate == handler)
                         {
                             this.m_aEventSinkHelpers.RemoveAt(num);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -652,13 +652,13 @@ namespace CyneNor
             System.Threading.Monitor.Enter(this);
             try
             {
-                if (!(this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers != null)
                 {
                     int Count = this.m_aEventSinkHelpers.Count;
                     for (int num = 0; num < Count; num++)
                     {
                         _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
-                        if (!(aEventSinkHelper.m_QueueItemChangedDelegate == null) && (Delegate)aEventSinkHelper.m_QueueItemChangedDelegate == (Delegate)handler)
+                        if (aEventSinkHelper.m_QueueItemChangedDelegate != null && aEventSinkHelper.m_QueueItemChangedDelegate == handler)
                         {
                             this.m_aEventSinkHelpers.RemoveAt(num);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -713,13 +713,13 @@ namespace CyneNor
             System.Threading.Monitor.Enter(this);
             try
             {
-                if (!(this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers != null)
                 {
                     int Count = this.m_aEventSinkHelpers.Count;
                     for (int num = 0; num < Count; num++)
                     {
                         _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
-                        if (!(aEventSinkHelper.m_UndefinedErrorDelegate == null) && (Delegate)aEventSinkHelper.m_UndefinedErrorDelegate == (Delegate)handler)
+                        if (aEventSinkHelper.m_UndefinedErrorDelegate != null && aEventSinkHelper.m_UndefinedErrorDelegate == handler)
                         {
                             this.m_aEventSinkHelpers.RemoveAt(num);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -774,13 +774,13 @@ namespace CyneNor
             System.Threading.Monitor.Enter(this);
             try
             {
-                if (!(this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers != null)
                 {
                     int Count = this.m_aEventSinkHelpers.Count;
                     for (int num = 0; num < Count; num++)
                     {
                         _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
-                        if (!(aEventSinkHelper.m_StatusMessageDelegate == null) && (Delegate)aEventSinkHelper.m_StatusMessageDelegate == (Delegate)handler)
+                        if (aEventSinkHelper.m_StatusMessageDelegate != null && aEventSinkHelper.m_StatusMessageDelegate == handler)
                         {
                             this.m_aEventSinkHelpers.RemoveAt(num);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -835,13 +835,13 @@ namespace CyneNor
             System.Threading.Monitor.Enter(this);
             try
             {
-                if (!(this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers != null)
                 {
                     int Count = this.m_aEventSinkHelpers.Count;
                     for (int num = 0; num < Count; num++)
                     {
                         _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
-                        if (!(aEventSinkHelper.m_UpdatePercentCompleteDelegate == null) && (Delegate)aEventSinkHelper.m_UpdatePercentCompleteDelegate == (Delegate)handler)
+                        if (aEventSinkHelper.m_UpdatePercentCompleteDelegate != null && aEventSinkHelper.m_UpdatePercentCompleteDelegate == handler)
                         {
                             this.m_aEventSinkHelpers.RemoveAt(num);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -896,13 +896,13 @@ namespace CyneNor
             System.Threading.Monitor.Enter(this);
             try
             {
-                if (!(this.m_aEventSinkHelpers == null))
+                if (this.m_aEventSinkHelpers != null)
                 {
                     int Count = this.m_aEventSinkHelpers.Count;
                     for (int num = 0; num < Count; num++)
                     {
                         _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
-                        if (!(aEventSinkHelper.m_SessionStatusMessageDelegate == null) && (Delegate)aEventSinkHelper.m_SessionStatusMessageDelegate == (Delegate)handler)
+                        if (aEventSinkHelper.m_SessionStatusMessageDelegate != null && aEventSinkHelper.m_SessionStatusMessageDelegate == handler)
                         {
                             this.m_aEventSinkHelpers.RemoveAt(num);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -924,12 +924,12 @@ namespace CyneNor
         }
 
         /// <summary>
-        /// The cast throws InvalidCastException if objectA is not a connection point container. No
+        /// The cast throws InvalidCastException if RCWObj is not a connection point container. No
         /// connection point is looked up here; that waits for the first add.
         /// </summary>
-        public _ISKQueueEvents_EventProvider(object objectA)
+        public _ISKQueueEvents_EventProvider(object RCWObj)
         {
-            this.m_ConnectionPointContainer = (IConnectionPointContainer)objectA;
+            this.m_ConnectionPointContainer = (IConnectionPointContainer)RCWObj;
         }
 
         public void Dispose()

@@ -44,19 +44,19 @@ namespace CyneNor {
         /// </summary>
         public int m_dwCookie;
         
-        public void RxBlock(int a) {
+        public void RxBlock(int NumberOfBytes) {
             // The null check means a queue event with no handler attached is ignored instead of
             // throwing NullReferenceException back into the component that raised it.
             if ((this.m_RxBlockDelegate != null)) {
                 // The handler runs synchronously inside the event call, so any exception it throws
                 // propagates to the caller of RxBlock.
-                this.m_RxBlockDelegate(a);
+                this.m_RxBlockDelegate(NumberOfBytes);
             }
         }
         
-        public void TxBlock(int a) {
+        public void TxBlock(int NumberOfBytes) {
             if ((this.m_TxBlockDelegate != null)) {
-                this.m_TxBlockDelegate(a);
+                this.m_TxBlockDelegate(NumberOfBytes);
             }
         }
         
@@ -66,24 +66,24 @@ namespace CyneNor {
             }
         }
         
-        public void ModemStatus(int a, string b) {
+        public void ModemStatus(int StatusNumber, string StatusString) {
             if ((this.m_ModemStatusDelegate != null)) {
-                this.m_ModemStatusDelegate(a, b);
+                this.m_ModemStatusDelegate(StatusNumber, StatusString);
             }
         }
         
-        public void Hangup(int a, string b) {
+        public void Hangup(int StatusNumber, string StatusString) {
             if ((this.m_HangupDelegate != null)) {
-                this.m_HangupDelegate(a, b);
+                this.m_HangupDelegate(StatusNumber, StatusString);
             }
         }
         
         /// <summary>
         /// The EnumStatus value is passed straight through; no range check is made here.
         /// </summary>
-        public void EndOfCommunication(EnumStatus a) {
+        public void EndOfCommunication(EnumStatus eEnumStatus) {
             if ((this.m_EndOfCommunicationDelegate != null)) {
-                this.m_EndOfCommunicationDelegate(a);
+                this.m_EndOfCommunicationDelegate(eEnumStatus);
             }
         }
         
@@ -99,45 +99,45 @@ namespace CyneNor {
             }
         }
         
-        public void QueueItemClosed(byte a) {
+        public void QueueItemClosed(byte bPanelID) {
             if ((this.m_QueueItemClosedDelegate != null)) {
-                this.m_QueueItemClosedDelegate(a);
+                this.m_QueueItemClosedDelegate(bPanelID);
             }
         }
         
         /// <summary>
         /// The SKQueueItem reference is handed on as received, with no null check on it.
         /// </summary>
-        public void QueueItemChanged(SKQueueItem a) {
+        public void QueueItemChanged(SKQueueItem aSKQueueItem) {
             if ((this.m_QueueItemChangedDelegate != null)) {
-                this.m_QueueItemChangedDelegate(a);
+                this.m_QueueItemChangedDelegate(aSKQueueItem);
             }
         }
         
-        public void UndefinedError(int a) {
+        public void UndefinedError(int WindowsErrorNumber) {
             if ((this.m_UndefinedErrorDelegate != null)) {
-                this.m_UndefinedErrorDelegate(a);
+                this.m_UndefinedErrorDelegate(WindowsErrorNumber);
             }
         }
         
-        public void StatusMessage(string a) {
+        public void StatusMessage(string StatusMsg) {
             if ((this.m_StatusMessageDelegate != null)) {
-                this.m_StatusMessageDelegate(a);
+                this.m_StatusMessageDelegate(StatusMsg);
             }
         }
         
         /// <summary>
         /// The value is forwarded as is; nothing here clamps it to a 0 to 100 range.
         /// </summary>
-        public void UpdatePercentComplete(double a) {
+        public void UpdatePercentComplete(double dPercentComplete) {
             if ((this.m_UpdatePercentCompleteDelegate != null)) {
-                this.m_UpdatePercentCompleteDelegate(a);
+                this.m_UpdatePercentCompleteDelegate(dPercentComplete);
             }
         }
         
-        public void SessionStatusMessage(string a) {
+        public void SessionStatusMessage(string StatusMsg) {
             if ((this.m_SessionStatusMessageDelegate != null)) {
-                this.m_SessionStatusMessageDelegate(a);
+                this.m_SessionStatusMessageDelegate(StatusMsg);
             }
         }
         

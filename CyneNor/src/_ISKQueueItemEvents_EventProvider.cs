@@ -25,13 +25,13 @@ namespace CyneNor
             IConnectionPoint point = null;
             Guid guid = new Guid(new byte[] { 0x73, 0xF2, 0x2D, 7, 100, 0xCC, 140, 0x48, 0x9C, 0xAD, 40, 0x4A, 0x21, 0x7D, 0xD5, 0xA2 });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out point);
-            this.m_ConnectionPoint = (IConnectionPoint)point;
+            this.m_ConnectionPoint = point;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
-        public _ISKQueueItemEvents_EventProvider(object objectA)
+        public _ISKQueueItemEvents_EventProvider(object RCWObj)
         {
-            this.m_ConnectionPointContainer = (IConnectionPointContainer)objectA;
+            this.m_ConnectionPointContainer = (IConnectionPointContainer)RCWObj;
         }
 
         public void Dispose()
