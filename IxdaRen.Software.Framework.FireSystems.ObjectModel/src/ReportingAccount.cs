@@ -64,7 +64,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel
         /// Length must be exactly 6. For example, "012345" passes and "12345" fails.
         /// </summary>
         [StringLengthValidator(6, 6,
-           Ruleset = "ReportingAccountRuleSet",
+           Ruleset = RULESET_NAME,
            MessageTemplateResourceName = "BadLengthWithTag",
            MessageTemplateResourceType = typeof(GeneralValidation),
            Tag = "6")]
@@ -75,7 +75,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel
         /// Length must be exactly 8 characters.
         /// </summary>
         [StringLengthValidator(8, 8,
-          Ruleset = "ReportingAccountRuleSet",
+          Ruleset = RULESET_NAME,
           MessageTemplateResourceName = "BadLengthWithTag",
           MessageTemplateResourceType = typeof(GeneralValidation),
           Tag = "8")]
@@ -89,7 +89,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel
         { get; set;}
 
         [RangeValidator(1, RangeBoundaryType.Inclusive, 15, RangeBoundaryType.Inclusive,
-          Ruleset = "ReportingAccountRuleSet",
+          Ruleset = RULESET_NAME,
           MessageTemplateResourceName = "OutOfRangeWithTag",
           MessageTemplateResourceType = typeof(GeneralValidation),
           Tag = "1 and 15")]

@@ -48,7 +48,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel
         #endregion Constructors
 
        [StringLengthValidator(6, 6,
-          Ruleset = "ReportingAccountRuleSet",
+          Ruleset = RULESET_NAME,
           MessageTemplateResourceName = "BadLengthWithTag",
           MessageTemplateResourceType = typeof(GeneralValidation),
           Tag = "6")]
@@ -62,7 +62,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel
         { get; set;}
 
         [RangeValidator(1, RangeBoundaryType.Inclusive, 5, RangeBoundaryType.Inclusive,
-         Ruleset = "ReportingAccountRuleSet",
+         Ruleset = RULESET_NAME,
          MessageTemplateResourceName = "OutOfRangeWithTag",
          MessageTemplateResourceType = typeof(GeneralValidation),
          Tag = "1 and 5")]

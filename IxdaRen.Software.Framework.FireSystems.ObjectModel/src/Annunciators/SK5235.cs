@@ -58,7 +58,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.Annunciators
         {
             // The type code for this annunciator is 0, so a 0 read from stored data maps to this
             // model and should not be taken to mean unset.
-            get { return 0; }
+            get { return (int)ModuleModels.SKSS_5235; }
         }
 
         /// <summary>

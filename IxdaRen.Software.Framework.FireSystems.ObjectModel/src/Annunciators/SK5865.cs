@@ -57,7 +57,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.Annunciators
         public override int Type
         {
             // The type code 37 identifies this LED annunciator.
-            get { return 37; }
+            get { return (int)ModuleModels.SKSS_5865; }
         }
 
         /// <summary>

@@ -43,7 +43,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.Annunciators
             {
                 // Same type number as SKRA1000; code that keys on Type alone cannot separate
                 // internal from remote.
-                return 35;
+                return (int)ModuleModels.SKSS_RA1K;
             }
         }
         public override string RulesetName

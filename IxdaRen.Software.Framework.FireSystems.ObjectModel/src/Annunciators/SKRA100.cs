@@ -45,7 +45,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.Annunciators
             get
             {
                 // Kept equal to the ModuleModels.SKSS_RA100 value so Type and Model agree.
-                return 41;
+                return (int)ModuleModels.SKSS_RA100;
             }
         }
         public override string RulesetName

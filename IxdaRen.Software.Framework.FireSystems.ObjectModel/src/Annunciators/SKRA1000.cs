@@ -42,7 +42,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.Annunciators
         {
             get
             {
-                return 35;
+                return (int)ModuleModels.SKSS_RA1K;
             }
         }
         public override string RulesetName

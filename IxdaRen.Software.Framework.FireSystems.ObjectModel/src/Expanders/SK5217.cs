@@ -57,7 +57,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.Expanders
         public override int Type
         {
             // The type code 50 identifies this zone expander.
-            get { return 50; }
+            get { return (int)ModuleModels.SKSS_5217; }
         }
 
         /// <summary>

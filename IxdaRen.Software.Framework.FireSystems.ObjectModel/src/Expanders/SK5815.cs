@@ -60,7 +60,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.Expanders
         {
             // This shares type code 33 with the internal SLC expander; the two are told apart by
             // IsInternal.
-            get { return 33; }
+            get { return (int)ModuleModels.SKSS_INTSLC; }
         }
 
         /// <summary>

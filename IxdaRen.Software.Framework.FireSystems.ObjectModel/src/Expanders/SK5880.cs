@@ -55,7 +55,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.Expanders
         public override int Type
         {
             // The type code 36 identifies an LED expander.
-            get { return 36; }
+            get { return (int)ModuleModels.SKSS_5880; }
         }
 
         /// <summary>

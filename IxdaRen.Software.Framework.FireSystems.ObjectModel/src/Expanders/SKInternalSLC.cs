@@ -60,7 +60,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.Expanders
         public override int Type
         {
             // This is the same type code, 33, as the 5815 loop expander.
-            get { return 33; }
+            get { return (int)ModuleModels.SKSS_INTSLC; }
         }
 
         /// <summary>

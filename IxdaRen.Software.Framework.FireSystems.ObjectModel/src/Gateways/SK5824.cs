@@ -59,7 +59,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.Gateways
         public override int Type
         {
             // The type code identifies the module kind; other modules use their own numbers.
-            get { return 10; }
+            get { return (int)ModuleModels.SKSS_5824; }
         }
 
         /// <summary>

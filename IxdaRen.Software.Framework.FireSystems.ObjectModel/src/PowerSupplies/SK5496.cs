@@ -43,7 +43,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.PowerSupplies
 
         public override int Type
         {
-            get { return 42; }
+            get { return (int)ModuleModels.SKSS_5496; }
         }
 
         public override string RulesetName

@@ -48,7 +48,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.PowerSupplies
 
         public override int Type
         {
-            get { return 34; }
+            get { return (int)ModuleModels.SKSS_RPS1K; }
         }
 
         public override string RulesetName

@@ -41,7 +41,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.PowerSupplies
 
         public override int Type
         {
-            get { return 34; }
+            get { return (int)ModuleModels.SKSS_RPS1K; }
         }
 
         public override string RulesetName

@@ -33,12 +33,12 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.StatusDisplays
         /// ZoneRange keeps the enum's integer value, so the enum values must match what the panel
         /// expects.
         /// </summary>
-        public SK5280(int ModuleID, ZoneRangeOptionsEnum zroe)
+        public SK5280(int ModuleID, ZoneRangeOptionsEnum zoneRange)
         {
             this.ModuleID = ModuleID;
             this.Name = BaseName;
             this.IsInternal = false;
-            this.ZoneRange = (int)zroe;
+            this.ZoneRange = (int)zoneRange;
         }
 
         #endregion
@@ -56,7 +56,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.StatusDisplays
 
         public override int Type
         {
-            get { return 51; }
+            get { return (int)ModuleModels.SKSS_5280; }
         }
 
         public override int ZoneRange

@@ -45,7 +45,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.VocieModules
         /// </summary>
         public override int Type
         {
-            get { return 70; }
+            get { return (int)ModuleModels.SKSS_VIP50; }
         }
 
         public override string RulesetName

@@ -45,7 +45,7 @@ namespace IxdaRen.Software.Framework.FireSystems.ObjectModel.VocieModules
         /// </summary>
         public override int Type
         {
-            get { return 72; }
+            get { return (int)ModuleModels.SKSS_VIPVCM; }
         }
 
         public override string RulesetName
