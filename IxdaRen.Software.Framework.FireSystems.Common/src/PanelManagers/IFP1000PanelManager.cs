@@ -61,9 +61,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
                                 // Both annunciator models count against one shared limit of 9.
-                                if (base.panel.AnnunciatorCount < 9)
+                                if (base.panel.AnnunciatorCount < IFP1000.MAX_ANNUNCIATORS)
                                 {
-                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, 31);
+                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, IFP1000.MAX_MODULES);
                                     // MAXLIMIT_EXCEEDED ends the whole call. Any other result
                                     // skips this number, and the loop goes on with the next.
                                     if (iMID > ErrorCodes.RET_SUCCESS)
@@ -84,9 +84,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                         {
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
-                                if (base.panel.AnnunciatorCount < 9)
+                                if (base.panel.AnnunciatorCount < IFP1000.MAX_ANNUNCIATORS)
                                 {
-                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, 31);
+                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, IFP1000.MAX_MODULES);
                                     if (iMID > ErrorCodes.RET_SUCCESS)
                                     {
                                         base.panel.Modules.Add(new SKRA100(iMID));
@@ -103,9 +103,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                         {
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
-                                if (base.panel.ExpanderCount < 8)
+                                if (base.panel.ExpanderCount < IFP1000.MAX_EXPANDERS)
                                 {
-                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, 31);
+                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, IFP1000.MAX_MODULES);
                                     if (iMID > ErrorCodes.RET_SUCCESS)
                                     {
                                         base.panel.Modules.Add(new SK5815(iMID));
@@ -143,9 +143,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                             {
                                 // SKSD_1000 is stored as an SK5824 and counted against the gateway
                                 // limit of 2.
-                                if (base.panel.GatewayCount < 2)
+                                if (base.panel.GatewayCount < IFP1000.MAX_GATEWAYS)
                                 {
-                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, 31);
+                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, IFP1000.MAX_MODULES);
                                     if (iMID > ErrorCodes.RET_SUCCESS)
                                     {
                                         base.panel.Modules.Add(new SK5824(iMID));
@@ -162,9 +162,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                         {
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
-                                if (base.panel.PowerSuppliesCount < 8)
+                                if (base.panel.PowerSuppliesCount < IFP1000.MAX_POWERSUPPLIES)
                                 {
-                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, 31);
+                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, IFP1000.MAX_MODULES);
                                     if (iMID > ErrorCodes.RET_SUCCESS)
                                     {
                                         base.panel.Modules.Add(new SKRPS1K(iMID));
@@ -215,9 +215,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                         {
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
-                                if (base.panel.PowerSuppliesCount < 8)
+                                if (base.panel.PowerSuppliesCount < IFP1000.MAX_POWERSUPPLIES)
                                 {
-                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, 31);
+                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, IFP1000.MAX_MODULES);
                                     if (iMID > ErrorCodes.RET_SUCCESS)
                                     {
                                         base.panel.Modules.Add(new SK5496(iMID));
@@ -249,9 +249,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                         {
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
-                                if (base.panel.LEDModulesCount < 8)
+                                if (base.panel.LEDModulesCount < IFP1000.MAX_LEDMODULES)
                                 {
-                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, 31);
+                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, IFP1000.MAX_MODULES);
                                     if (iMID > ErrorCodes.RET_SUCCESS)
                                     {
                                         base.panel.Modules.Add(new SK5880(iMID));
@@ -313,9 +313,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                         {
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
-                                if (base.panel.LEDModulesCount < 8)
+                                if (base.panel.LEDModulesCount < IFP1000.MAX_LEDMODULES)
                                 {
-                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, 31);
+                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, IFP1000.MAX_MODULES);
                                     if (iMID > ErrorCodes.RET_SUCCESS)
                                     {
                                         base.panel.Modules.Add(new SK5865(iMID));
@@ -361,9 +361,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                         {
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
-                                if (base.panel.VoiceAmplifierCount < 8)
+                                if (base.panel.VoiceAmplifierCount < IFP1000.MAX_VOICEAMPLIFIER)
                                 {
-                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, 31);
+                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, IFP1000.MAX_MODULES);
                                     if (iMID > ErrorCodes.RET_SUCCESS)
                                     {
                                         base.panel.Modules.Add(new SKVIP50(iMID));
@@ -380,9 +380,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                         {
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
-                                if (base.panel.MicrophoneCount < 2)
+                                if (base.panel.MicrophoneCount < IFP1000.MAX_MICROPHONE)
                                 {
-                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, 31);
+                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, IFP1000.MAX_MODULES);
                                     if (iMID > ErrorCodes.RET_SUCCESS)
                                     {
                                         base.panel.Modules.Add(new SKVIPRM(iMID));
@@ -400,9 +400,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                             for (Int32 iModLoop = 0; iModLoop < iNoOfModules; iModLoop++)
                             {
                                 // Only one voice control monitor module is allowed.
-                                if (base.panel.VCMCount < 1)
+                                if (base.panel.VCMCount < IFP1000.MAX_VCM)
                                 {
-                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, 31);
+                                    Int32 iMID = GetModuleID(modType, iStartModID + iModLoop, IFP1000.MAX_MODULES);
                                     if (iMID > ErrorCodes.RET_SUCCESS)
                                     {
                                         base.panel.Modules.Add(new SKVIPVCM(iMID));
@@ -437,11 +437,11 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                 case ModuleModels.SKSS_RA1K:
                 case ModuleModels.SKSS_RA100: 
                     {
-                        if (base.panel.AnnunciatorCount < 9)
+                        if (base.panel.AnnunciatorCount < IFP1000.MAX_ANNUNCIATORS)
                         {
-                            for (Int32 iModLoop = 1; iModLoop <= 31; iModLoop++)
+                            for (Int32 iModLoop = 1; iModLoop <= IFP1000.MAX_MODULES; iModLoop++)
                             {
-                                iRetValue = GetModuleID(modType,iModLoop, 31);
+                                iRetValue = GetModuleID(modType,iModLoop, IFP1000.MAX_MODULES);
                                 if (iRetValue > ErrorCodes.RET_SUCCESS)
                                     return iRetValue;
                             } 
@@ -451,11 +451,11 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                     }
                 case ModuleModels.SKSS_5815:
                     {
-                        if (base.panel.ExpanderCount < 8)
+                        if (base.panel.ExpanderCount < IFP1000.MAX_EXPANDERS)
                         {
-                            for (Int32 iModLoop = 1; iModLoop <= 31; iModLoop++)
+                            for (Int32 iModLoop = 1; iModLoop <= IFP1000.MAX_MODULES; iModLoop++)
                             {
-                                iRetValue = GetModuleID(modType, iModLoop, 31);
+                                iRetValue = GetModuleID(modType, iModLoop, IFP1000.MAX_MODULES);
                                 if (iRetValue > ErrorCodes.RET_SUCCESS)
                                     return iRetValue;
                             } 
@@ -465,11 +465,11 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                 case ModuleModels.SKSS_5880:
                 case ModuleModels.SKSS_5865:
                     {
-                        if (base.panel.LEDModulesCount < 8)
+                        if (base.panel.LEDModulesCount < IFP1000.MAX_LEDMODULES)
                         {
-                            for (Int32 iModLoop = 1; iModLoop <= 31; iModLoop++)
+                            for (Int32 iModLoop = 1; iModLoop <= IFP1000.MAX_MODULES; iModLoop++)
                             {
-                                iRetValue = GetModuleID(modType, iModLoop, 31);
+                                iRetValue = GetModuleID(modType, iModLoop, IFP1000.MAX_MODULES);
                                 if (iRetValue > ErrorCodes.RET_SUCCESS)
                                     return iRetValue;
                             } 
@@ -479,11 +479,11 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                 case ModuleModels.SKSS_5496:
                 case ModuleModels.SKSS_RPS1K:
                     {
-                        if (base.panel.PowerSuppliesCount < 8)
+                        if (base.panel.PowerSuppliesCount < IFP1000.MAX_POWERSUPPLIES)
                         {
-                            for (Int32 iModLoop = 1; iModLoop <= 31; iModLoop++)
+                            for (Int32 iModLoop = 1; iModLoop <= IFP1000.MAX_MODULES; iModLoop++)
                             {
-                                iRetValue = GetModuleID(modType, iModLoop, 31);
+                                iRetValue = GetModuleID(modType, iModLoop, IFP1000.MAX_MODULES);
                                 if (iRetValue > ErrorCodes.RET_SUCCESS)
                                     return iRetValue;
                             } 
@@ -492,11 +492,11 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                     }
                 case ModuleModels.SKSS_5824:
                     {
-                        if (base.panel.GatewayCount < 2)
+                        if (base.panel.GatewayCount < IFP1000.MAX_GATEWAYS)
                         {
-                            for (Int32 iModLoop = 1; iModLoop <= 31; iModLoop++)
+                            for (Int32 iModLoop = 1; iModLoop <= IFP1000.MAX_MODULES; iModLoop++)
                             {
-                                iRetValue = GetModuleID(modType, iModLoop, 31);
+                                iRetValue = GetModuleID(modType, iModLoop, IFP1000.MAX_MODULES);
                                 if (iRetValue > ErrorCodes.RET_SUCCESS)
                                     return iRetValue;
                             } 
@@ -505,11 +505,11 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                     }
                 case ModuleModels.SKSS_VIP50:
                     {
-                        if (base.panel.VoiceAmplifierCount < 8)
+                        if (base.panel.VoiceAmplifierCount < IFP1000.MAX_VOICEAMPLIFIER)
                         {
-                            for (Int32 iModLoop = 1; iModLoop <= 31; iModLoop++)
+                            for (Int32 iModLoop = 1; iModLoop <= IFP1000.MAX_MODULES; iModLoop++)
                             {
-                                iRetValue = GetModuleID(modType, iModLoop, 31);
+                                iRetValue = GetModuleID(modType, iModLoop, IFP1000.MAX_MODULES);
                                 if (iRetValue > ErrorCodes.RET_SUCCESS)
                                     return iRetValue;
                             }
@@ -518,11 +518,11 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                     }
                 case ModuleModels.SKSS_VIPRM:
                     {
-                        if (base.panel.MicrophoneCount < 2)
+                        if (base.panel.MicrophoneCount < IFP1000.MAX_MICROPHONE)
                         {
-                            for (Int32 iModLoop = 1; iModLoop <= 31; iModLoop++)
+                            for (Int32 iModLoop = 1; iModLoop <= IFP1000.MAX_MODULES; iModLoop++)
                             {
-                                iRetValue = GetModuleID(modType, iModLoop, 31);
+                                iRetValue = GetModuleID(modType, iModLoop, IFP1000.MAX_MODULES);
                                 if (iRetValue > ErrorCodes.RET_SUCCESS)
                                     return iRetValue;
                             }
@@ -531,11 +531,11 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                     }
                 case ModuleModels.SKSS_VIPVCM:
                     {
-                        if (base.panel.VCMCount < 1)
+                        if (base.panel.VCMCount < IFP1000.MAX_VCM)
                         {
-                            for (Int32 iModLoop = 1; iModLoop <= 31; iModLoop++)
+                            for (Int32 iModLoop = 1; iModLoop <= IFP1000.MAX_MODULES; iModLoop++)
                             {
-                                iRetValue = GetModuleID(modType, iModLoop, 31);
+                                iRetValue = GetModuleID(modType, iModLoop, IFP1000.MAX_MODULES);
                                 if (iRetValue > ErrorCodes.RET_SUCCESS)
                                     return iRetValue;
                             }
@@ -619,9 +619,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
             {
                 for (Int32 iZoneLoop = 0; iZoneLoop < iNumofZones; iZoneLoop++)
                 {
-                    if (base.panel.Zones.Count < 125)
+                    if (base.panel.Zones.Count < IFP1000.ZONE_COUNT)
                     {                        
-                        Int32 iID = GetZoneID(iZoneLoop + iStartingID, 125);
+                        Int32 iID = GetZoneID(iZoneLoop + iStartingID, IFP1000.ZONE_COUNT);
                         if (iID > ErrorCodes.RET_SUCCESS)
                         {
                             base.panel.Zones.Add(new AddressableZone(iID, "ZONE_" + iID));
@@ -677,9 +677,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
             Int32 iRetValue = -1;
             try
             {
-                for (Int32 iSTZoneID = 1; iSTZoneID <= 125; iSTZoneID++)
+                for (Int32 iSTZoneID = 1; iSTZoneID <= IFP1000.ZONE_COUNT; iSTZoneID++)
                 {
-                    iRetValue = GetZoneID(iSTZoneID, 125);
+                    iRetValue = GetZoneID(iSTZoneID, IFP1000.ZONE_COUNT);
                     if (iRetValue > 0)
                         return iRetValue;
                 }
@@ -699,7 +699,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
         /// </summary>
         public override Int32 iGetMinHeatSensValue()
         {
-            return 135;
+            return (Int32)IFP1000.MinMaxConstants.MIN_HEATSENS;
         }
 
         /// <summary>
@@ -709,29 +709,29 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
         public override Int32 iGetMaxHeatSensValue()
         {
             if (base.panel.SLCProtocol == 0)
-                return 190;
+                return (Int32)IFP1000.MinMaxConstants.MAX_HEATSENS_FCAN;
 
-            return 150;
+            return (Int32)IFP1000.MinMaxConstants.MAX_HEATSENS_HOCHIKI;
         }
 
         public override Int32 iGetZoneNameLength()
         {
-            return 20;
+            return (Int32)IFP1000.MaxLengthConstants.ZNAME_MAXLENGTH;
         }
 
         public override Int32 iGetPhNumMaxLength()
         {
-            return 40;
+            return (Int32)IFP1000.MaxLengthConstants.PHNUM_MAXLENGTH;
         }
 
         public override Int32 iGetMinGainValue()
         {
-            return 1;
+            return (Int32)IFP1000.MinMaxConstants.MIN_MICROGAIN;
         }
 
         public override Int32 iGetMaxGainValue()
         {
-            return 10;
+            return (Int32)IFP1000.MinMaxConstants.MAX_MICROGAIN;
         }
         #endregion
 

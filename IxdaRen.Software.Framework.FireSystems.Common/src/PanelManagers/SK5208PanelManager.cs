@@ -43,9 +43,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
 
                         for (int iCount = 0; iCount < iNoOfModules; iCount++)
                         {
-                            if (panel.AnnunciatorCount <= 6)
+                            if (panel.AnnunciatorCount <= SK5208.MAX_ANNUNCIATORS)
                             {
-                                int id = GetModuleID(modType, iStartModID + iCount, 6);
+                                int id = GetModuleID(modType, iStartModID + iCount, SK5208.MAX_ANNUNCIATORS);
                                 // Ids at or below RET_SUCCESS are error codes. OBJECT_EXISTS falls
                                 // through to the next id; only MAXLIMIT_EXCEEDED ends the loop
                                 // early.
@@ -70,9 +70,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
 
                         for (int iCount = 0; iCount < iNoOfModules; iCount++)
                         {
-                            if (panel.DisplayCount <= 8)
+                            if (panel.DisplayCount <= SK5208.MAX_STATUS_DISPLAYS)
                             {
-                                int id = GetModuleID(modType, iStartModID + iCount, 8);
+                                int id = GetModuleID(modType, iStartModID + iCount, SK5208.MAX_STATUS_DISPLAYS);
 
                                 if (id > ErrorCodes.RET_SUCCESS)
                                 {
@@ -93,9 +93,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
 
                         for (int iCount = 0; iCount < iNoOfModules; iCount++)
                         {
-                            if (panel.ExpanderCount <= 2)
+                            if (panel.ExpanderCount <= SK5208.MAX_EXPANDERS)
                             {
-                                int id = GetModuleID(modType, iStartModID + iCount, 2);
+                                int id = GetModuleID(modType, iStartModID + iCount, SK5208.MAX_EXPANDERS);
 
                                 if (id > ErrorCodes.RET_SUCCESS)
                                 {
@@ -116,9 +116,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
 
                         for (int iCount = 0; iCount < iNoOfModules; iCount++)
                         {
-                            if (panel.GatewayCount <= 1)
+                            if (panel.GatewayCount <= SK5208.MAX_GATEWAYS)
                             {
-                                int id = GetModuleID(modType, iStartModID + iCount, 1);
+                                int id = GetModuleID(modType, iStartModID + iCount, SK5208.MAX_GATEWAYS);
 
                                 if (id > ErrorCodes.RET_SUCCESS)
                                 {
@@ -193,9 +193,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                 case ModuleModels.SKSS_5235:
                     // Scanning from 1 upward returns the lowest free id. Example: with
                     // annunciators 1 and 2 present, this returns 3.
-                    for (int iCount = 1; iCount <= 6; iCount++)
+                    for (int iCount = 1; iCount <= SK5208.MAX_ANNUNCIATORS; iCount++)
                     {
-                        id = GetModuleID(modType, iCount, 6);
+                        id = GetModuleID(modType, iCount, SK5208.MAX_ANNUNCIATORS);
 
                         if (id > ErrorCodes.RET_SUCCESS)
                         {
@@ -207,9 +207,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                 case ModuleModels.SKSS_5280:
                     id = -1;
 
-                    for (int iCount = 1; iCount <= 8; iCount++)
+                    for (int iCount = 1; iCount <= SK5208.MAX_STATUS_DISPLAYS; iCount++)
                     {
-                        id = GetModuleID(modType, iCount, 8);
+                        id = GetModuleID(modType, iCount, SK5208.MAX_STATUS_DISPLAYS);
 
                         if (id > ErrorCodes.RET_SUCCESS)
                         {
@@ -221,9 +221,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                 case ModuleModels.SKSS_5217:
                     id = -1;
 
-                    for (int iCount = 1; iCount <= 2; iCount++)
+                    for (int iCount = 1; iCount <= SK5208.MAX_EXPANDERS; iCount++)
                     {
-                        id = GetModuleID(modType, iCount, 2);
+                        id = GetModuleID(modType, iCount, SK5208.MAX_EXPANDERS);
 
                         if (id > ErrorCodes.RET_SUCCESS)
                         {
@@ -234,9 +234,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                     return id;
                 case ModuleModels.SKSS_5824:
                     id = -1;
-                    for (int iCount = 1; iCount <= 1; iCount++)
+                    for (int iCount = 1; iCount <= SK5208.MAX_GATEWAYS; iCount++)
                     {
-                        id = GetModuleID(modType, iCount, 1);
+                        id = GetModuleID(modType, iCount, SK5208.MAX_GATEWAYS);
 
                         if (id > ErrorCodes.RET_SUCCESS)
                         {
