@@ -51,7 +51,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
             panel.CustomBanner2 = (string) ReadBytes(data, ref index, 16, TransformTypes.ASCII);
 
             // Load zone info
-            for (var loop = 0; loop < 30; loop++)
+            for (var loop = 0; loop < SK5208.ZONE_COUNT; loop++)
             {
                 var zone = new ConventionalZone(loop + 1);
 
@@ -68,7 +68,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
                 zone.Verification = data[index++];
 
                 // NAC Assignments
-                for (var nacLoop = 0; nacLoop < 4; nacLoop++)
+                for (var nacLoop = 0; nacLoop < SK5208.NAC_COUNT; nacLoop++)
                 {
                     // Bit n of the byte selects NAC n, and Math.Pow gives the masks 1, 2, 4 and 8.
                     // The index list is 0-based but the text is 1-based, so a byte of 0x05 gives
@@ -93,7 +93,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
                 index++;
 
                 // Relay assignments
-                for (var relayLoop = 0; relayLoop < 4; relayLoop++)
+                for (var relayLoop = 0; relayLoop < SK5208.RELAY_COUNT; relayLoop++)
                 {
                     if (Convert.ToBoolean(data[index] & Convert.ToInt32(Math.Pow(2, relayLoop))))
                     {
@@ -133,7 +133,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
             panel.PrealarmSeconds = Convert.ToInt16(data[index++]);
 
             // Annunciator Assignments
-            for (var loop = 0; loop < 6; loop++)
+            for (var loop = 0; loop < SK5208.MAX_ANNUNCIATORS; loop++)
             {
                 // Six bits give annunciators numbered 1 to 6, and the count rises once per set
                 // bit. A byte of 0x05 adds annunciators 1 and 3.
@@ -148,7 +148,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
             panel.NacShutdownMinutes = Convert.ToInt16(data[index++]);
 
             // Load Expander Assignments
-            for (var loop = 0; loop < 2; loop++)
+            for (var loop = 0; loop < SK5208.MAX_EXPANDERS; loop++)
             {
                 // Two bits give expanders 1 and 2.
                 if (Convert.ToBoolean(data[index] & Convert.ToInt32(Math.Pow(2, loop))))
@@ -161,14 +161,14 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
 
             // Load zone class options
             if (Convert.ToBoolean(data[index] & 0x01))
-                ((ConventionalZone) panel.Zones[0]).ZoneClass = 0;
+                panel.Zones[0].ZoneClass = 0;
             else
-                ((ConventionalZone) panel.Zones[0]).ZoneClass = 1;
+                panel.Zones[0].ZoneClass = 1;
 
             if (Convert.ToBoolean(data[index] & 0x02))
-                ((ConventionalZone) panel.Zones[1]).ZoneClass = 0;
+                panel.Zones[1].ZoneClass = 0;
             else
-                ((ConventionalZone) panel.Zones[1]).ZoneClass = 1;
+                panel.Zones[1].ZoneClass = 1;
             index++;
 
             // DST Options
@@ -183,8 +183,8 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
             index += offset;
 
             // NAC Output patterns
-            for (var loop = 0; loop < 4; loop++)
-                ((ConventionalNac) panel.Nacs[loop]).OutputPatternIndex = Convert.ToInt32(data[index++]);
+            for (var loop = 0; loop < SK5208.NAC_COUNT; loop++)
+                panel.Nacs[loop].OutputPatternIndex = Convert.ToInt32(data[index++]);
 
             // Each of the 13 pattern records is 26 bytes: a 16-byte name, one timing byte, one
             // count byte and an 8-byte bit field.
@@ -375,7 +375,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
 
             // Ten records of 4 bytes each: a type byte and three code bytes. User numbers are
             // 1-based.
-            for (var loop = 0; loop < 10; loop++)
+            for (var loop = 0; loop < SK5208.USER_COUNT; loop++)
             {
                 var userCode = new UserCode();
 
@@ -402,16 +402,16 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
             }
 
             // Reporting accounts
-            for (var loop = 0; loop < 4; loop++)
+            for (var loop = 0; loop < SK5208.ACCOUNT_COUNT; loop++)
             {
                 // Each of the 4 records is 22 bytes: 3 account bytes, 4 Cic bytes, 8 phone bytes
                 // and 7 option bytes.
                 var reportingAccount = new ReportingAccount();
 
-                var hexCharCout = 3;
+                var hexCharCount = 3;
                 reportingAccount.AccountNumber = string.Empty;
 
-                for (var innerLoop = 0; innerLoop < hexCharCout; innerLoop++)
+                for (var innerLoop = 0; innerLoop < hexCharCount; innerLoop++)
                 {
                     reportingAccount.AccountNumber += (Convert.ToString(data[index++], 16)).PadLeft(2, '0');
                 }
@@ -422,9 +422,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
                                                                StringComparison.CurrentCultureIgnoreCase));
                 }
 
-                hexCharCout = 4;
+                hexCharCount = 4;
                 reportingAccount.Cic = string.Empty;
-                for (var innerLoop = 0; innerLoop < hexCharCout; innerLoop++)
+                for (var innerLoop = 0; innerLoop < hexCharCount; innerLoop++)
                 {
                     reportingAccount.Cic += (Convert.ToString(data[index++], 16)).PadLeft(2, '0');
                 }
@@ -434,9 +434,9 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
                         reportingAccount.Cic.IndexOf("f", StringComparison.CurrentCultureIgnoreCase));
                 }
 
-                hexCharCout = 8;
+                hexCharCount = 8;
                 reportingAccount.PhoneNumber = string.Empty;
-                for (var innerLoop = 0; innerLoop < hexCharCout; innerLoop++)
+                for (var innerLoop = 0; innerLoop < hexCharCount; innerLoop++)
                 {
                     reportingAccount.PhoneNumber += (Convert.ToString(data[index++], 16)).PadLeft(2, '0');
                 }
@@ -516,7 +516,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
             panel.PhoneLines.Clear();
             // The list is cleared first, so the panel ends up with exactly these two lines. Their
             // names are generated, not read. Each line uses 7 bytes.
-            for (var loop = 0; loop < 2; loop++)
+            for (var loop = 0; loop < SK5208.PHONE_LINE_COUNT; loop++)
             {
                 var phoneLine = new PhoneLine();
 
@@ -570,7 +570,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.Transformers
             panel.ThreeOneTest = Convert.ToInt32(data[index++]);
 
             // Displays
-            for (var loop = 0; loop < 8; loop++)
+            for (var loop = 0; loop < SK5208.MAX_STATUS_DISPLAYS; loop++)
             {
                 // Enum.Parse accepts any numeric string, even a value the enum does not name. The
                 // comparison with 0 uses the underlying value, so only a zero byte leaves out
