@@ -16,7 +16,7 @@ using Xunit;
 namespace FireSystems.Tests
 {
     /// <summary>
-    /// The parts of the upload (job 9) that run without the engine's COM server, which this
+    /// The parts of the network upload that run without the engine's COM server, which this
     /// platform cannot create: objects that would hold COM objects are made without their
     /// constructors, and the engine's calls are made through the handlers it would call.
     /// </summary>

@@ -28,7 +28,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
         /// Returns the first zone mapping matching all three keys, or null when none matches or the
         /// lookup fails.
         /// </summary>
-        public AbstractZoneMapping GetMappingObject(int iGID, int iPID, Guid gMID) //CONVERTED
+        public AbstractZoneMapping GetMappingObject(int iGID, int iPID, Guid gMID)
         {
 
             try
@@ -53,7 +53,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
         /// Removes only the first mapping for this zone, and its zone mappings before the mapping
         /// itself.
         /// </summary>
-        public void vUnMapZone(int iPID, int iZID) //CONVERTED
+        public void vUnMapZone(int iPID, int iZID)
         {
 
             try
@@ -74,7 +74,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
             catch { }
         }
 
-        public void vRemoveMapping(Guid mappingID) //CONVERTED
+        public void vRemoveMapping(Guid mappingID)
         {
 
             try
@@ -98,7 +98,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
         /// <summary>
         /// Does nothing if the zone is already mapped, so each zone has at most one Mapping.
         /// </summary>
-        public void vMapZone(int iPID, int iZID) //CONVERTED
+        public void vMapZone(int iPID, int iZID)
         {
 
             try
@@ -131,7 +131,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
         /// Returns after the first removal; continuing the foreach after Remove would throw on the
         /// changed collection.
         /// </summary>
-        public void vRemoveZoneEvents(Guid effectID) //CONVERTED
+        public void vRemoveZoneEvents(Guid effectID)
         {
             try
             {
@@ -150,7 +150,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
             catch { }
         }
 
-        public void vRemoveZoneEvents(Guid mappingID, int iPanelID, int iGroupID) //CONVERTED 
+        public void vRemoveZoneEvents(Guid mappingID, int iPanelID, int iGroupID)
         {
 
             try
@@ -169,7 +169,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
             catch { }
         }
 
-        public void vAddZoneEvents(Guid mappingID, int iPanelID, int iGroupID, int iZoneID)//CONVERTED 
+        public void vAddZoneEvents(Guid mappingID, int iPanelID, int iGroupID, int iZoneID)
         {
 
             try
@@ -198,7 +198,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common
             catch { }
         }
 
-        private void vRemoveZoneMapping(Guid mappingID) //CONVERTED
+        private void vRemoveZoneMapping(Guid mappingID)
         {
 
             try

@@ -543,14 +543,14 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                     // ArgumentNullException.
                     if (filename != string.Empty)
                     {
-                        FileStream _srf = File.Open(filename, FileMode.Open, FileAccess.Read, FileShare.Read);
+                        FileStream applicationStream = File.Open(filename, FileMode.Open, FileAccess.Read, FileShare.Read);
                         // The whole file is held in memory. Convert.ToInt32 throws
                         // OverflowException for a file of 2 GB or more.
-                        byte[] _srb = new byte[_srf.Length];
-                        _srf.Read(_srb, 0, Convert.ToInt32(_srf.Length));
-                        _srf.Close();
-                        _srf.Dispose();
-                        if (!this.tftp.Put(po, _srb, IFP2000Resources.UpdateAppFileName, panel.IpAddress))
+                        byte[] applicationImage = new byte[applicationStream.Length];
+                        applicationStream.Read(applicationImage, 0, Convert.ToInt32(applicationStream.Length));
+                        applicationStream.Close();
+                        applicationStream.Dispose();
+                        if (!this.tftp.Put(po, applicationImage, IFP2000Resources.UpdateAppFileName, panel.IpAddress))
                         {
                             throw new Exception("Update Application: Transfer failed!");
                         }
@@ -586,7 +586,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
         {
             IFP2000 panel = (IFP2000)this.panel;
             // Captured before anything is changed, so the SetDefaults call below cannot lose it.
-            IPAddress origionalIpAddress = panel.IpAddress;
+            IPAddress originalIpAddress = panel.IpAddress;
             try
             {
                 if (po == null)
@@ -610,7 +610,7 @@ namespace IxdaRen.Software.Framework.FireSystems.Common.PanelManagers
                 // SetDefaults(serialNumber) above resets IpAddress to the default resource value.
                 // The address saved before the try is put back so the status query and the
                 // ethernet write go to the address that was just pinged.
-                panel.IpAddress = origionalIpAddress;
+                panel.IpAddress = originalIpAddress;
                 this.FireOnProgressUpdate(po.Progress, po);
                 po.Message = "Getting panel status";
                 this.FireOnProgressUpdate(po.Progress, po);
