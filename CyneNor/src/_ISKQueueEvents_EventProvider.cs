@@ -91,24 +91,24 @@ namespace CyneNor
                 // Null when nothing is subscribed, so there is nothing to remove.
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    // Count is read before RemoveAt and not adjusted. The loop leaves by break
+                    // The count is read before RemoveAt and not adjusted. The loop leaves by break
                     // right after the removal, so the stale value never indexes the list.
-                    int Count = this.m_aEventSinkHelpers.Count;
-                    for (int num = 0; num < Count; num++)
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
-                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         // Sinks added for other events leave this field null and are skipped.
                         if (aEventSinkHelper.m_RxBlockDelegate != null && aEventSinkHelper.m_RxBlockDelegate == handler)
                         {
-                            this.m_aEventSinkHelpers.RemoveAt(num);
+                            this.m_aEventSinkHelpers.RemoveAt(i);
                             // Detaches the sink from the component using the cookie saved when it
                             // was added.
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-                            // Count is the size before removal and covers sinks of every event
+                            // The count is the size before removal and covers sinks of every event
                             // kind, so 1 means this was the last sink of any kind. For example,
-                            // two adds give Count 2 on the first remove (no release) and Count 1
+                            // two adds give count 2 on the first remove (no release) and count 1
                             // on the second (release).
-                            if (Count <= 1)
+                            if (count <= 1)
                             {
                                 // Releases the connection point wrapper. The two nulls that follow
                                 // make the next add run Init again.
@@ -166,15 +166,15 @@ namespace CyneNor
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    int Count = this.m_aEventSinkHelpers.Count;
-                    for (int num = 0; num < Count; num++)
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
-                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         if (aEventSinkHelper.m_TxBlockDelegate != null && aEventSinkHelper.m_TxBlockDelegate == handler)
                         {
-                            this.m_aEventSinkHelpers.RemoveAt(num);
+                            this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-                            if (Count <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -228,15 +228,15 @@ namespace CyneNor
                 if (this.m_aEventSinkHelpers != null)
                 {
                     // Size before removal; a value of 1 triggers the release below.
-                    int Count = this.m_aEventSinkHelpers.Count;
-                    for (int num = 0; num < Count; num++)
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
-                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         if (aEventSinkHelper.m_SessionTimeoutDelegate != null && aEventSinkHelper.m_SessionTimeoutDelegate == handler)
                         {
-                            this.m_aEventSinkHelpers.RemoveAt(num);
+                            this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-                            if (Count <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -289,15 +289,15 @@ namespace CyneNor
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    int Count = this.m_aEventSinkHelpers.Count;
-                    for (int num = 0; num < Count; num++)
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
-                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         if (aEventSinkHelper.m_ModemStatusDelegate != null && aEventSinkHelper.m_ModemStatusDelegate == handler)
                         {
-                            this.m_aEventSinkHelpers.RemoveAt(num);
+                            this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-                            if (Count <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -350,15 +350,15 @@ namespace CyneNor
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    int Count = this.m_aEventSinkHelpers.Count;
-                    for (int num = 0; num < Count; num++)
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
-                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         if (aEventSinkHelper.m_HangupDelegate != null && aEventSinkHelper.m_HangupDelegate == handler)
                         {
-                            this.m_aEventSinkHelpers.RemoveAt(num);
+                            this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-                            if (Count <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -411,15 +411,15 @@ namespace CyneNor
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    int Count = this.m_aEventSinkHelpers.Count;
-                    for (int num = 0; num < Count; num++)
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
-                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         if (aEventSinkHelper.m_EndOfCommunicationDelegate != null && aEventSinkHelper.m_EndOfCommunicationDelegate == handler)
                         {
-                            this.m_aEventSinkHelpers.RemoveAt(num);
+                            this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-                            if (Count <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -472,15 +472,15 @@ namespace CyneNor
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    int Count = this.m_aEventSinkHelpers.Count;
-                    for (int num = 0; num < Count; num++)
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
-                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         if (aEventSinkHelper.m_TAPILineClosedDelegate != null && aEventSinkHelper.m_TAPILineClosedDelegate == handler)
                         {
-                            this.m_aEventSinkHelpers.RemoveAt(num);
+                            this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-                            if (Count <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -532,15 +532,15 @@ namespace CyneNor
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    int Count = this.m_aEventSinkHelpers.Count;
-                    for (int num = 0; num < Count; num++)
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
-                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         if (aEventSinkHelper.m_SessionClosedDelegate != null && aEventSinkHelper.m_SessionClosedDelegate == handler)
                         {
-                            this.m_aEventSinkHelpers.RemoveAt(num);
+                            this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-                            if (Count <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -593,15 +593,15 @@ namespace CyneNor
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    int Count = this.m_aEventSinkHelpers.Count;
-                    for (int num = 0; num < Count; num++)
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
-                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         if (aEventSinkHelper.m_QueueItemClosedDelegate != null && aEventSinkHelper.m_QueueItemClosedDelegate == handler)
                         {
-                            this.m_aEventSinkHelpers.RemoveAt(num);
+                            this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-                            if (Count <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -654,15 +654,15 @@ namespace CyneNor
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    int Count = this.m_aEventSinkHelpers.Count;
-                    for (int num = 0; num < Count; num++)
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
-                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         if (aEventSinkHelper.m_QueueItemChangedDelegate != null && aEventSinkHelper.m_QueueItemChangedDelegate == handler)
                         {
-                            this.m_aEventSinkHelpers.RemoveAt(num);
+                            this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-                            if (Count <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -715,15 +715,15 @@ namespace CyneNor
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    int Count = this.m_aEventSinkHelpers.Count;
-                    for (int num = 0; num < Count; num++)
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
-                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         if (aEventSinkHelper.m_UndefinedErrorDelegate != null && aEventSinkHelper.m_UndefinedErrorDelegate == handler)
                         {
-                            this.m_aEventSinkHelpers.RemoveAt(num);
+                            this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-                            if (Count <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -776,15 +776,15 @@ namespace CyneNor
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    int Count = this.m_aEventSinkHelpers.Count;
-                    for (int num = 0; num < Count; num++)
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
-                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         if (aEventSinkHelper.m_StatusMessageDelegate != null && aEventSinkHelper.m_StatusMessageDelegate == handler)
                         {
-                            this.m_aEventSinkHelpers.RemoveAt(num);
+                            this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-                            if (Count <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -837,15 +837,15 @@ namespace CyneNor
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    int Count = this.m_aEventSinkHelpers.Count;
-                    for (int num = 0; num < Count; num++)
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
-                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         if (aEventSinkHelper.m_UpdatePercentCompleteDelegate != null && aEventSinkHelper.m_UpdatePercentCompleteDelegate == handler)
                         {
-                            this.m_aEventSinkHelpers.RemoveAt(num);
+                            this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-                            if (Count <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
@@ -898,15 +898,15 @@ namespace CyneNor
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    int Count = this.m_aEventSinkHelpers.Count;
-                    for (int num = 0; num < Count; num++)
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
                     {
-                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[num];
+                        _ISKQueueEvents_SinkHelper aEventSinkHelper = (_ISKQueueEvents_SinkHelper)this.m_aEventSinkHelpers[i];
                         if (aEventSinkHelper.m_SessionStatusMessageDelegate != null && aEventSinkHelper.m_SessionStatusMessageDelegate == handler)
                         {
-                            this.m_aEventSinkHelpers.RemoveAt(num);
+                            this.m_aEventSinkHelpers.RemoveAt(i);
                             this.m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
-                            if (Count <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
